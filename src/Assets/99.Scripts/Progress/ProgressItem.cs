@@ -1,0 +1,13 @@
+using UnityEngine;
+
+public class ProgressItem : MonoBehaviour {
+	public ProgressType PT;
+	public GameObject ItemRoot;
+	public UISprite Icon;
+	public NGUISlider SliderObj;
+
+	public void SetValue(float _value)
+	{
+		SliderObj.SetValue(1f - _value);
+	}
+}

@@ -1,0 +1,72 @@
+public class Int {
+    private Int(int _trueValue)
+    {
+        trueValue = _trueValue;
+    }
+
+    private int falseValue;
+    private int trueValue
+    {
+        get
+        {
+            return ExMethod.Decrypt(falseValue);
+        }
+        set
+        {
+            falseValue = ExMethod.Encrypt(value);
+        }
+    }
+
+    public override string ToString()
+    {
+        return trueValue.ToString();
+    }
+
+    public override int GetHashCode()
+    {
+        return trueValue.GetHashCode();
+    }
+
+
+
+    public static implicit operator int(Int _src)
+    {
+        return _src.trueValue;
+    }
+
+    public static implicit operator Int(int _src)
+    {
+        return new Int(_src);
+    }
+
+    public static Int operator +(Int _src, int _delta)
+    {
+        return new Int(_src.trueValue + _delta);
+    }
+
+    public static Int operator +(Int _src, Int _delta)
+    {
+        return new Int(_src.trueValue + _delta.trueValue);
+    }
+
+
+    public static Int operator ++(Int _src)
+    {
+        return new Int(++_src.trueValue);
+    }
+
+    public static Int operator -(Int _src, int _delta)
+    {
+        return new Int(_src.trueValue - _delta);
+    }
+
+    public static Int operator -(Int _src, Int _delta)
+    {
+        return new Int(_src.trueValue - _delta.trueValue);
+    }
+
+    public static Int operator --(Int _src)
+    {
+        return new Int(--_src.trueValue);
+    }
+}

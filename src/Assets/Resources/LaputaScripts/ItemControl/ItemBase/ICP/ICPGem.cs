@@ -1,0 +1,18 @@
+namespace GameLogicNew.ItemLogic
+{
+	public class ICPGem : ICPItemBase
+	{
+		public int GemNum;
+
+		public ICPGem(float _effectValue)
+			: base(ItemType.ICPGem, _effectValue)
+		{
+			GemNum = (int)_effectValue;
+		}
+
+		public override void BeginItem()
+		{
+			RoleRunLogic.m_pIns.CurStatisticsInfo.Gem += GemNum;
+		}
+	}
+}

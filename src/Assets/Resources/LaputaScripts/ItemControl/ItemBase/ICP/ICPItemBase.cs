@@ -1,0 +1,10 @@
+namespace GameLogicNew.ItemLogic
+{
+	public class ICPItemBase : ItemBase
+	{
+		public ICPItemBase(int _type, float _effectValue)
+			: base(_type, _effectValue)
+		{
+		}
+	}
+}

@@ -1,0 +1,2 @@
+public class RoadMonsterType1 : RoadMonsterTypeBase {
+}

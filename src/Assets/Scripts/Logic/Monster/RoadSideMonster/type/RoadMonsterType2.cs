@@ -1,0 +1,2 @@
+public class RoadMonsterType2 : RoadMonsterTypeBase {
+}

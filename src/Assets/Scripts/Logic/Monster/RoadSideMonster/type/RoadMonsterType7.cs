@@ -1,0 +1,2 @@
+public class RoadMonsterType7 : RoadMonsterTypeBase {
+}

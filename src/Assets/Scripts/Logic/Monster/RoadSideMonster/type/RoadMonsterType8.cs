@@ -1,0 +1,2 @@
+public class RoadMonsterType8 : RoadMonsterTypeBase {
+}

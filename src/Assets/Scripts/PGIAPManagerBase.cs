@@ -1,0 +1,16 @@
+using UnityEngine;
+
+public class PGIAPManagerBase : MonoBehaviour
+{
+    public virtual void InitSMSPayChannel()
+    {
+    }
+
+    public virtual void InitGooglePayChannel()
+    {
+    }
+
+    public virtual void InitApplePayChannel()
+    {
+    }
+}

@@ -1,0 +1,23 @@
+using System;
+using System.Text;
+using System.Security.Cryptography;
+
+public class ServerCommon
+{
+    public static string Md5Sum(string strToEncrypt)
+    {
+        UTF8Encoding ue = new UTF8Encoding();
+        byte[] bytes = ue.GetBytes(strToEncrypt);
+
+        MD5CryptoServiceProvider md5 = new MD5CryptoServiceProvider();
+        byte[] hashBytes = md5.ComputeHash(bytes);
+
+        string hashString = "";
+        for (int i = 0; i < hashBytes.Length; i++)
+        {
+            hashString += Convert.ToString(hashBytes[i], 16).PadLeft(2, '0');
+        }
+
+        return hashString.PadLeft(32, '0');
+    }
+}

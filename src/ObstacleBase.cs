@@ -1,0 +1,14 @@
+using UnityEngine;
+
+public abstract class ObstacleBase : MonoBehaviour {
+	public ObstacleType ObstaleType;
+	public GameObject ThisRoot;
+	// Use this for initialization
+	void Awake () {
+		Init();
+	}
+	public virtual void Init(){}
+	
+	public virtual void SetDestTrans(Transform _trans){}
+	public virtual void ColliderLogic(){}
+}

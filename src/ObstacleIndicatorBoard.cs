@@ -1,0 +1,15 @@
+using UnityEngine;
+
+public class ObstacleIndicatorBoard : ObstacleStill {
+	public RoadHelpCollider HelpCollider;
+	
+	public override void ColliderLogic(){
+		if(HelpCollider.GetBeHit()){
+			GameObject obj = EffectFactory.m_pInstance.CreateEffect(EFFECT_TYPE.EFFECT_CRASHOBSTACLE);
+			obj.transform.parent = this.ThisRoot.transform;
+			obj.transform.localPosition = new Vector3(0, 0.4f, 0);
+			obj.transform.parent = null;
+			ThisRoot.SetActive(false);
+		}
+	}
+}

@@ -1,0 +1,22 @@
+using UnityEngine;
+
+public abstract class ObstacleStill : ObstacleBase {
+	
+	void Update(){
+		ColliderLogic();
+	}
+	
+	public virtual void OnBecameInvisible()
+	{
+		if(collider != null){
+			collider.enabled = false;
+		}
+	}
+	
+	public virtual void OnBecameVisible()
+	{
+		if(collider != null){
+			collider.enabled = true;
+		}
+	}
+}

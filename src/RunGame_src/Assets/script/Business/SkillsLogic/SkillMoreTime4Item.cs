@@ -1,0 +1,15 @@
+using UnityEngine;
+
+public class SkillMoreTime4Item : SkillBase
+{
+    public override void Init()
+    {
+        CurSkillType = SkillType.MoreTime4Item;
+        base.Init();
+    }
+
+    public float UseMoreTime4ItemSkill(float _timeLength)
+    {
+        return _timeLength + SkillEV;
+    }
+}
