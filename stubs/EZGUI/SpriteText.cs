@@ -1,0 +1,11 @@
+// Stand-in for EZGUI's SpriteText (a 3D text mesh): the text it shows and its colour.
+using UnityEngine;
+
+public class SpriteText : MonoBehaviour
+{
+    string m_Text = "";
+    public Color color = Color.white;
+    public string Text { get { return m_Text; } set { m_Text = value ?? ""; } }
+    public string text { get { return m_Text; } set { Text = value; } }
+    public void SetColor(Color c) { color = c; }
+}

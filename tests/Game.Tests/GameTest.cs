@@ -1,0 +1,44 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using Host;
+using UnityEngine;
+using Xunit;
+
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+namespace Game.Tests
+{
+    /// <summary>Starts the game as the host does, on a fresh engine and a fresh data folder, and keeps what it printed.</summary>
+    public abstract class GameTest : IDisposable
+    {
+        protected readonly List<string> Output = new List<string>();
+        readonly string m_DataDir;
+
+        protected GameTest()
+        {
+            m_DataDir = Path.Combine(Path.GetTempPath(), "game-test-" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(m_DataDir);
+            Environment.SetEnvironmentVariable("GAME_DATA_DIR", m_DataDir);
+            EngineLoop.Output = s => { lock (Output) Output.Add(s); };
+        }
+
+        /// <summary>Starts (or restarts) the game and lets it reach its first screen.</summary>
+        protected void StartGame(int frames = 30)
+        {
+            GameHost.Start();
+            GameHost.Frames(frames);
+        }
+
+        protected string Show() { return GameHost.Show(); }
+
+        protected void Run(params string[] commands) { foreach (string c in commands) Program.Run(c); }
+
+        public void Dispose()
+        {
+            EngineLoop.Reset();
+            EngineLoop.Output = Console.WriteLine;
+            try { Directory.Delete(m_DataDir, true); } catch (IOException) { }
+        }
+    }
+}
