@@ -256,6 +256,7 @@ namespace UnityEngine
             if (!more) { co.m_Done = true; s_Coroutines.Remove(co); return; }
             object y = co.m_Routine.Current;
             co.m_Waiting = y;
+            co.m_YieldFrame = Time.frameCount;
             co.m_EndOfFrame = y is WaitForEndOfFrame;
             if (y is WaitForSeconds) co.m_ResumeTime = Time.time + ((WaitForSeconds)y).m_Seconds;
             else if (y is IEnumerator) co.m_Waiting = StartCoroutine(co.m_Owner, (IEnumerator)y, null);
@@ -278,7 +279,7 @@ namespace UnityEngine
             {
                 if (co.m_Done || co.m_EndOfFrame != endOfFrame || !s_Coroutines.Contains(co)) continue;
                 if (co.m_Owner == null || co.m_Owner.m_Destroyed) { co.m_Done = true; s_Coroutines.Remove(co); continue; }
-                if (Ready(co)) Step(co);
+                if ((endOfFrame || co.m_YieldFrame < Time.frameCount) && Ready(co)) Step(co);
             }
         }
 

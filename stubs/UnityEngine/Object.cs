@@ -502,6 +502,7 @@ namespace UnityEngine
         internal MonoBehaviour m_Owner;
         internal object m_Waiting;
         internal float m_ResumeTime;
+        internal int m_YieldFrame;
         internal bool m_Done;
         internal bool m_EndOfFrame;
     }
