@@ -173,6 +173,7 @@ public class BossViewLogic : MonoBehaviour {
 			string bossShowingTipAnim = "BossAnim_5." + bossIndex;
 			BossComingAnim.Play(bossShowingTipAnim);
 			SoundController.m_pIns.PlaySoundByName("Sprint");
+			StartCoroutine(delayShowingAnim());
 		}
 	}
 
@@ -211,6 +212,7 @@ public class BossViewLogic : MonoBehaviour {
 		if(_active)
 		{
 			Invoke("shwoAttackAnim", 1.0f);
+			StartCoroutine(delayAttackAnim());
 		}
 	}
 
@@ -250,6 +252,7 @@ public class BossViewLogic : MonoBehaviour {
 		{
 			RunAwayTipAnimObj.SetActive(true);
 			StartCoroutine("PlayRunAwayTipAnim");
+			StartCoroutine(delayRunAwayAnim());
 		}
 	}
 
