@@ -1,0 +1,10 @@
+//移动MM强联网
+public class PayMMStrong : PayBase
+{
+    public override void InitPlugin(string _receiverName, string _receiveMethod)
+    {
+        base.InitPlugin(_receiverName, _receiveMethod);
+        Content.Call("Init", _receiverName, _receiveMethod);
+        billingSupported = true;
+    }
+}

@@ -1,0 +1,6 @@
+//短信计费渠道的基类
+public class PaySMSBase : PayBase
+{
+    public PaySMSBase()
+        : base() { }
+}
