@@ -10,3 +10,4 @@ namespace UM.GA { internal static class NamespaceMarker { } }
 namespace Tidy.Vector { internal static class NamespaceMarker { } }
 namespace URnd { internal static class NamespaceMarker { } }
 namespace CrossObject { internal static class NamespaceMarker { } }
+namespace Social { internal static class NamespaceMarker { } }
