@@ -5,7 +5,7 @@ public class ServerControl : MonoBehaviour
 {
     private string IDG = "YOUR_APP_ID";
     private string KEY = "YOUR_SERVER_KEY";
-    private string url = "http://203.0.113.10/admanager/manager.php";
+    public string url = "http://203.0.113.10/admanager/manager.php";
     public CONTROL_CHANNEL m_ControlChannel;
 
     private float waitTime = 20;

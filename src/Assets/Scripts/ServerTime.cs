@@ -2,7 +2,7 @@ using UnityEngine;
 using System.Collections;
 
 public class ServerTime : MonoBehaviour {
-	private static readonly string url = "http://203.0.113.10/plugin/servertime.php";
+	public string url = "http://203.0.113.10/plugin/servertime.php";
 
     private float waitTime = 20;
     private float yieldWait = 0.5f;

@@ -1061,6 +1061,7 @@ public enum AccountType {
 /// </summary>
 public enum CONTROL_CHANNEL {
 	CC_NONE = 0,		//不计数
+	CONTROL_CHANNEL_NULL = CC_NONE,
 	CC_GAME_BASE = 1,	// 游戏基地
 	CC_EGAME = 2,		// 电信
 	CC_WOSTORE = 3,		// 联通沃商店
