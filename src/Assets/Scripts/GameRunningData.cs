@@ -632,6 +632,12 @@ public class GameRunningData : MonoBehaviour
             item.SetValue(PlayerInfoObj, LocalInfoLogic.m_pIns.GetInt("Own_" + item.Name, 0), null);
         }
         bindPlayerInfo(PlayerInfoObj);
+        PropMap = new Dictionary<PROP_TYPE, PropBase>();
+        foreach (PROP_TYPE _type in Enum.GetValues(typeof(PROP_TYPE)))
+        {
+            PropMap.Add(_type, new PropBase(_type, LocalInfoLogic.m_pIns.GetInt(_type.ToString(), 0)));
+        }
+        PropLogicManager.m_pIns.SetPropMap(PropMap);
     }
 
     void bindPlayerInfo(PlayerInfo _playerInfo)

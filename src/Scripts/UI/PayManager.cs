@@ -285,6 +285,7 @@ public class PayManager : MonoBehaviour
             }
         }, payItem =>
         {
+            PopPackageLogic.m_pIns.ShowFailureBuy();
         });
     }
 
