@@ -468,7 +468,7 @@ public class GameRunningData : MonoBehaviour
         PropertyInfo[] tempArr = typeof(TotalStatistics).GetProperties();
         foreach (PropertyInfo item in tempArr)
         {
-            item.SetValue(TotalStatisticsInfo, LocalInfoLogic.m_pIns.GetInt("Total_" + item.Name, 0), null);
+            item.SetValue(TotalStatisticsInfo, Convert.ChangeType(LocalInfoLogic.m_pIns.GetInt("Total_" + item.Name, 0), item.PropertyType), null);
         }
 
         RecordPanelLogic.m_pIns.BindTotalStatisticsInfoShow(TotalStatisticsInfo);
@@ -480,7 +480,7 @@ public class GameRunningData : MonoBehaviour
         PropertyInfo[] tempArr = typeof(SingleStatistics).GetProperties();
         foreach (PropertyInfo item in tempArr)
         {
-            item.SetValue(SingleStatisticsInfo, LocalInfoLogic.m_pIns.GetInt("Single_" + item.Name, 0), null);
+            item.SetValue(SingleStatisticsInfo, Convert.ChangeType(LocalInfoLogic.m_pIns.GetInt("Single_" + item.Name, 0), item.PropertyType), null);
         }
 
         RecordPanelLogic.m_pIns.BindSingleStatisticsInfoShow(SingleStatisticsInfo);
@@ -614,7 +614,7 @@ public class GameRunningData : MonoBehaviour
             }
             else if (item.PropertyType == typeof(float))
             {
-                item.SetValue(GameConfigInfo, float.Parse(LocalInfoLogic.m_pIns.GetString(item.Name, "1.0f")), null);
+                item.SetValue(GameConfigInfo, float.Parse(LocalInfoLogic.m_pIns.GetString(item.Name, "1.0")), null);
             }
             else if (item.PropertyType == typeof(bool))
             {

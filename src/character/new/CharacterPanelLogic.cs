@@ -149,6 +149,7 @@ public class CharacterPanelLogic : MonoBehaviour
         if (UnLockCharacterWin.m_pInstance.gameBuyRole)
         {
             GameRunningData.m_pIns.CurHeroType = UnLockCharacterWin.m_pInstance.gameBuyRoleIndex;
+            UnLockCharacterWin.m_pInstance.gameBuyRole = false;
         }
         this.PreSeeRoleType = GameRunningData.m_pIns.CurHeroType;
         this.unlockPanel.SetActive(false);
@@ -386,8 +387,8 @@ public class CharacterPanelLogic : MonoBehaviour
         {
             this.UnlockSucRoleIcon[i].SetActive(false);
         }
-        this.UnlockSucRoleIcon[_RoleType].SetActive(true);
-        this.text_UnlockSucRoleName.SetText(HeroNameString[_RoleType]);
+        this.UnlockSucRoleIcon[_RoleType - 1].SetActive(true);
+        this.text_UnlockSucRoleName.SetText(HeroNameString[_RoleType - 1]);
         this.pop_UnlockSuccess.SetActive(true);
         SoundController.m_pIns.PlaySoundByName("GetProp");
     }

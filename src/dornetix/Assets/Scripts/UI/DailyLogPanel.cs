@@ -632,7 +632,7 @@ public class DailyLogPanel : MonoBehaviour
         {
             GameRunningData.m_pIns.CollectionManager.UseItem(_chipType, result);
             GameRunningData.m_pIns.LoadedHeroInfoMap[_heroType].RoleRunningInfoObj.ChangeState(HERO_STATE.ACTIVE);
-            CharacterPanelLogic.m_pIns.AutoLockRoleSuccess(_heroType - 1);
+            CharacterPanelLogic.m_pIns.AutoLockRoleSuccess(_heroType);
         }
     }
 

@@ -95,6 +95,7 @@ public class DayilyLoginLogic : MonoBehaviour
         System.DateTime.TryParse(strs[0], out thisLoginDate);
         thisDayOfWeek = thisLoginDate.DayOfWeek;
         DailyLogPanel.m_pIns.m_bSuccessGetDate = true;
+        CheckNewWeek();
         whetherThisWeek();
 
         var isNewDay = IsNewDay();
