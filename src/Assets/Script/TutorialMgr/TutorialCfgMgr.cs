@@ -3,6 +3,7 @@ using UnityEngine;
 public enum TUTORIAL_STATE : int
 {
     DISACTIVE = 0,
+    NONE = DISACTIVE,
     PREPARE,
     DOING,
     FAILD,
