@@ -118,7 +118,7 @@ public class GameRunningData : MonoBehaviour
     {
 
         HeroInfoBase curRoleInfoBase = LoadedHeroInfoMap[_rType];
-        RoleRunningInfo curRoleRunInfo = curRoleInfoBase.RoleRunningInfoObj;
+        RoleRunningInfo curRoleRunInfo = (RoleRunningInfo)curRoleInfoBase.RoleRunningInfoObj;
         if (curRoleRunInfo.HeroState == HERO_STATE.LOCK)
         {
             return false;

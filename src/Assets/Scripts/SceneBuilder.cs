@@ -3,6 +3,7 @@ using System.Collections;
 using System.Collections.Generic;
 using System;
 using System.Linq;
+using HeroUnitState = HERO_STATE;
 
 public class SceneBuilder : MonoBehaviour
 {

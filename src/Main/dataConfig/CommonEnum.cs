@@ -105,6 +105,9 @@ public enum HERO_STATE : uint {
 	UNLOCK = 0,		//尚未解锁
 	ACTIVE = 1,		//已解锁
 	EQUIP = 2,		//装备中
+	LOCK = UNLOCK,
+	LOCKED = UNLOCK,
+	NotHave = UNLOCK,
 }
 /// <summary>
 /// 角色类型
@@ -613,9 +616,9 @@ public enum RoadSideMonsterType
 /// </summary>
 public enum BossType
 {
-    Wolf = 1,                  //狼
-    Bald = 2,                  //秃头
-    Snake = 3,                 //蛇
+    BossType_Dog = 1,          //狼
+    BossType_ShaoMan = 2,      //秃头
+    BossType_Witch = 3,        //蛇
 }
 
 /// <summary>
@@ -627,6 +630,9 @@ public enum ConfigBossType
     B = 2,
     C = 3,
     D = 4,
+    First = A,
+    Second = B,
+    Third = C,
 }
 
 /// <summary>
@@ -769,6 +775,7 @@ public enum RewardType{
 public enum DetailRewardType
 {
 	None = 0,					// 无
+	No = None,
 	BigBigBigCoin = 1,			// 好多好多好多金币
 	BigBigCoin = 2,				// 好多好多金币
 	BigCoin = 3,				// 好多金币
@@ -972,36 +979,6 @@ public enum MagicBoxType
 	MBScore = 1,				// 魔法Score
 	MBCoin = 2,					// 魔法Coin
 	MBHurt = 3,					// 魔法Hurt
-}
-
-/// <summary>
-/// Question type
-/// </summary>
-public enum FourOptions
-{
-	A = 1,						// 选项A
-	B = 2,						// 选项B
-	C = 3,						// 选项C
-	D = 4,						// 选项D
-}
-
-/// <summary>
-/// Question状态
-/// </summary>
-public enum QuestionState
-{
-	REGULATION = 1,				// 规则画面状态
-	ANSWER = 2,					// 答题画面状态	
-	FINISH = 3,					// 结束画面状态	
-}
-
-/// <summary>
-/// Answer状态
-/// </summary>
-public enum AnswerState
-{
-	START = 2,
-	BEFORE = 1,
 }
 
 /// <summary>

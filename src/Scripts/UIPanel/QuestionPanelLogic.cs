@@ -2,6 +2,7 @@ using UnityEngine;
 using System.Collections;
 using System.Collections.Generic;
 using GameLogicNew;
+using RoleLogicNew = GameLogicNew.RoleLogicNew;
 
 public enum FourOptions {
     OPTION1 = 1,

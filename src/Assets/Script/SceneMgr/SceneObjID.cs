@@ -25,5 +25,13 @@ public enum SceneObj_ID
     BIRD_1 = 12,
 
     //Crystal
-    CRYSTAL_1 = 13
+    CRYSTAL_1 = 13,
+
+    //playground (SceneObjManager has none of them)
+    PIRATE_BOAT = 14,
+    MOUNTAINS = 15,
+    CARROUSEL = 16,
+    BALLOON = 17,
+    JUMPING_CASTLE = 18,
+    FERRIS_WHEEL = 19
 }

@@ -2,6 +2,7 @@ using UnityEngine;
 using System.Collections;
 using System.Collections.Generic;
 using GameLogicNew;
+using RoleLogicNew = GameLogicNew.RoleLogicNew;
 
 public class Hero : MonoBehaviour {
 	private static readonly IDictionary<int, WeaponType> heroWeaponMap = new Dictionary<int, WeaponType> {

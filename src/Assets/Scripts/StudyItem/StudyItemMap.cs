@@ -20,7 +20,7 @@ public class StudyItemMap
         for (int i = 0; i < itemNames.Length; i++)
         {
             StudyItemType studyItemType = itemNames[i].Convert2EnumType<StudyItemType>();
-            studyItemCountMap.Add(studyItemType, LocalInfoLogic.m_pIns.GetInt(itemNames[i]));
+            studyItemCountMap.Add(studyItemType, LocalInfoLogic.m_pIns.GetInt(itemNames[i], 0));
         }
     }
 

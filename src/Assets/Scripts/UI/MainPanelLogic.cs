@@ -45,7 +45,7 @@ public class MainPanelLogic : MonoBehaviour
         private set
         {
             exHP = value;
-            UpdateHPDisplay(RoleRunLogic.m_pIns.CurStatisticsInfo.MaxHP);
+            UpdateHPDisplay(((CurStatistics)RoleRunLogic.m_pIns.CurStatisticsInfo).MaxHP);
         }
     }
     public float CurHP;//(0--1)
@@ -223,7 +223,7 @@ public class MainPanelLogic : MonoBehaviour
         {
             return;
         }
-        GameRunningData.m_pIns.UpdateLotteryCoinCount(RoleRunLogic.m_pIns.CurStatisticsInfo);
+        GameRunningData.m_pIns.UpdateLotteryCoinCount((CurStatistics)RoleRunLogic.m_pIns.CurStatisticsInfo);
         BossViewLogic.m_pIns.HideHP();
         ResurrectTip.SetActive(false);
         GameUIController.m_pIns.haveShowResurrect = false;
@@ -334,7 +334,7 @@ public class MainPanelLogic : MonoBehaviour
 	{
         if (_curHP >= 0)
         {
-            CurHP = _curHP *1f/ RoleRunLogic.m_pIns.CurStatisticsInfo.MaxHP;
+            CurHP = _curHP *1f/ ((CurStatistics)RoleRunLogic.m_pIns.CurStatisticsInfo).MaxHP;
             if (CurHP > ExHP)
             {
                 ExHPObj.SetValue(ExHP);
@@ -613,7 +613,7 @@ public class MainPanelLogic : MonoBehaviour
         IPShieldInShop.Init();
         surplusNumberInit();
         HideItemThreeBtn();
-        HPTxt.SetText(RoleRunLogic.m_pIns.CurStatisticsInfo.GetHP());
+        HPTxt.SetText(((CurStatistics)RoleRunLogic.m_pIns.CurStatisticsInfo).GetHP());
     }
 
     void Invoke_ClosebuyIAPTips()

@@ -3,21 +3,6 @@ using System.Collections.Generic;
 using UnityEngine.SocialPlatforms;
 using GameLogicNew;
 
-public enum PANEL_NAME {
-	INIT_PANEL,
-	MAIN_PANEL,
-	PAUSE_PANEL,
-	OPTIONS_PANEL,
-	DAILYLOG_PANEL,
-	FINISH_PANEL,
-	RECORD_PANEL,
-	CHARACTER_PANEL,
-	POWERUPS_PANEL,
-	UPGRADE_PANEL,
-	ITEMBEGIN_PANEL,
-	LOTTERY_PANEL,
-	QUESTION_PANEL
-} 
 
 
 public partial class UILogic : MonoBehaviour {

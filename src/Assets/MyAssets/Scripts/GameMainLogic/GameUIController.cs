@@ -1,6 +1,8 @@
 using UnityEngine;
 using MyUIControl;
 using GameLogicNew;
+using RoleLogicNew = GameLogicNew.RoleLogicNew;
+using ItemLogic = GameLogicNew.ItemLogic;
 using Tidy.Vector;
 using GoogleMobileAds.Api;
 using GameAnalyticsSDK;
