@@ -23,7 +23,7 @@ public partial class RoadInfoManager
 
     private static readonly float CORSSROAD_POS = -3.6f;
 
-    private Dictionary<RoadID, RoadInfo> m_RoadMap;
+    private Dictionary<RoadID, RoadInfo> m_RoadMap = new Dictionary<RoadID, RoadInfo>();
 	private static RoadInfoManager m_pInstance;
 
     public static RoadInfoManager GetSingleton()

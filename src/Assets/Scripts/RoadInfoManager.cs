@@ -4,20 +4,8 @@ using UnityEngine;
 
 public partial class RoadInfoManager
 {
-    private static readonly float CENTER_POS;
-    private static readonly float CAR_HEIGHT;
     private static readonly float BRIDGE_HEIGHT;
-    private static readonly float FLOVERBED_HEIGHT;
     private static readonly float SPILING_HEIGHT;
-    private static readonly float INDICATORBOARD_HEIGHT;
-
-    // シングルトン
-    private static RoadInfoManager m_pInstance;
-
-    // 道路の連結情報
-    private Dictionary<RoadID, RoadInfo> m_RoadMap;
-
-    private List<RoadID> list;
 
     private CoinListPosInfoNew CoinListPosInfo2;
     private CoinListPosInfoNew CoinListPosInfo1;
@@ -27,4 +15,11 @@ public partial class RoadInfoManager
     private CoinListPosInfoNew CoinListPosInfo6;
     private CoinListPosInfoNew CoinListPosInfo7;
     private CoinListPosInfoNew CoinListPosInfo8;
+
+    // 高空路的螺旋金币：一圈12个，前后间距与直线金币相同
+    private RoadInfoManager()
+    {
+        CoinListPosInfo1 = CoinListPosInfo2 = CoinListPosInfo3 = CoinListPosInfo4 = CoinListPosInfo5 = CoinListPosInfo6 = CoinListPosInfo7 = CoinListPosInfo8
+            = new CoinListPosInfoNew(CoinListID.COINLIST_ID_01, helixFunc(15.0f, SIDE_POS, 3.0f, 0.0f, 180.0f));
+    }
 }

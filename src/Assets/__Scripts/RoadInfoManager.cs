@@ -118,6 +118,8 @@ public partial class RoadInfoManager
             tmpRoad.m_StudyItemInfoLst.Add(new CreateInfo4SI(new Vector3(0f, 1f, 65f), StudyItemType.APPLE_RED));
             tmpRoad.m_StudyItemInfoLst.Add(new CreateInfo4SI(new Vector3(0f, 1f, 80f), StudyItemType.BANARA));
             tmpRoad.m_StudyItemInfoLst.Add(new CreateInfo4SI(new Vector3(0f, 1f, 115f), StudyItemType.WATERMELON_HALF));
+
+            AddRoad(tmpRoad, RoadID.RoadID_Blue_08, RoadID.RoadID_Blue_09);
         }
 
         //路段 10

@@ -4,12 +4,6 @@ using System.Collections.Generic;
 
 public partial class RoadInfoManager {
 
-	private static readonly float CENTER_POS;
-	private static readonly float	CAR_HEIGHT;
-	private static readonly float BRIDGE_HEIGHT;
-	private static readonly float FLOVERBED_HEIGHT;
-	private static readonly float SPILING_HEIGHT;
-	private static readonly float INDICATORBOARD_HEIGHT;
 	private void InitNormalLowRoad() {
 		var roadInfo = new RoadInfo( RoadID.RoadID_Low_01,
 		                             RoadType.ROAD_LEFT, RoadHardLevel.ROAD_NORMAL, RoadShapeType.ROAD_WALL_TO_LOW);
