@@ -135,3 +135,102 @@ public class ItemRunning : UnityEngine.MonoBehaviour
 		return this.GetItemSurplusNumber(itemType);
 	}
 }
+
+/// <summary>
+/// 道具管理器：持有道具运行数据(ItemRunning)与道具配置(ItemConfig)
+/// </summary>
+public class ItemClassManager : UnityEngine.MonoBehaviour
+{
+	public static ItemClassManager m_pIns = null;
+
+	public ItemRunning ItemRunningObj { get; private set; }
+
+	public ItemConfig ItemConfigObj { get; private set; }
+
+	void Awake()
+	{
+		m_pIns = this;
+		ItemRunningObj = gameObject.AddComponent<ItemRunning>();
+		ItemConfigObj = gameObject.AddComponent<ItemConfig>();
+	}
+
+	public void Init()
+	{
+		ItemConfigObj.Init();
+		ItemRunningObj.Init();
+	}
+
+	public bool GetItem(int _itemType, int _count = 1, bool _forceFlag = false)
+	{
+		return ItemRunningObj.GetItem(_itemType, _count, _forceFlag);
+	}
+
+	public bool UseItem(int _itemType)
+	{
+		return ItemRunningObj.UseItem(_itemType);
+	}
+
+	public int GetItemSurplusNumber(int _itemType)
+	{
+		return ItemRunningObj.GetItemSurplusNumber(_itemType);
+	}
+
+	public void UpgradeItem(int _itemType)
+	{
+		ItemRunningObj.UpgradeItem(_itemType);
+	}
+
+	public int GetCurLevel(int _itemType)
+	{
+		return ItemRunningObj.ItemTypeLevelMap[_itemType];
+	}
+
+	public int GetMaxLevel(int _itemType)
+	{
+		return ItemConfigObj.ItemConfigMap[_itemType].Count;
+	}
+
+	public bool IsMaxLevel(int _itemType)
+	{
+		return GetCurLevel(_itemType) >= GetMaxLevel(_itemType);
+	}
+
+	/// <summary>
+	/// 道具当前等级的配置
+	/// </summary>
+	ItemInfoAdvance getCurItemInfo(int _itemType)
+	{
+		return (ItemInfoAdvance)ItemConfigObj.ItemConfigMap[_itemType][GetCurLevel(_itemType)];
+	}
+
+	public float GetItemEffectValue(int _itemType)
+	{
+		return getCurItemInfo(_itemType).EffectValue;
+	}
+
+	/// <summary>
+	/// 升到下一级所需货币
+	/// </summary>
+	public CurrencyTypeValuePair[] GetCurrencyNeed4Upgrade(int _itemType)
+	{
+		return getCurItemInfo(_itemType).UpgradeCurrency;
+	}
+
+	/// <summary>
+	/// 购买_itemNum个道具所需货币
+	/// </summary>
+	public CurrencyTypeValuePair[] GetCurrencyNeed4Purchase(int _itemType, int _itemNum = 1)
+	{
+		return CurrencyTypeValuePair.GetCurrencyNeed4Purchase(getCurItemInfo(_itemType).PurchasePrice, _itemNum);
+	}
+
+	public string GetItemName(int _itemType)
+	{
+		return ItemConfigObj.ItemWordConfigMap[_itemType].Name;
+	}
+
+	public string GetItemDesc(int _itemType)
+	{
+		return ItemConfigObj.ItemWordConfigMap[_itemType].Desc;
+	}
+}
