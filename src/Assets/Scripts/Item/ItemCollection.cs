@@ -55,7 +55,7 @@ public class ItemCollection
 	public ItemCollection(StudyItemType _itemType,int _itemCount)
 	{
 		this.ItemType = _itemType;
-		this.ItemCount = _itemCount;
+		this.init();
 		GetItem(_itemCount,true);
 	}
 	
@@ -71,8 +71,8 @@ public class ItemCollection
 	public ItemCollection(string _itemTypeName,string _itemCount)
 	{
 		this.ItemType = ExMethod.Convert2EnumType<StudyItemType>(_itemTypeName);
-		this.ItemCount = int.Parse(_itemCount);
-		GetItem(this.ItemCount,true);
+		this.init();
+		GetItem(int.Parse(_itemCount),true);
 	}
 	
 	

@@ -82,6 +82,7 @@ namespace GameLogicNew.ItemLogic
 							else
 							{
 								m_ItemList.RemoveAt(i);
+								i--;
 							}
 						}
 							// 商城道具有冲刺效果，再吃道具罐子的时候，累加冲刺时间
@@ -99,6 +100,7 @@ namespace GameLogicNew.ItemLogic
 							else
 							{
 								m_ItemList.RemoveAt(i);
+								i--;
 							}
 						}
 							// 道具栏有超长加速道具，不重复接收加速效果
