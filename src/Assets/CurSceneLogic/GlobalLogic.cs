@@ -377,7 +377,7 @@ public class RoleRunLogic : MonoBehaviour{
 	/// <summary>
 	/// 调试时直接使用道具
 	/// </summary>
-	public bool DebugItemUse = true;
+	public bool DebugItemUse = false;
 
 	/// <summary>
 	/// 使用道具【与界面对接】
