@@ -17,7 +17,7 @@ namespace GameLogicNew.ItemLogic
 		public override void BeginItem()
 		{
 			RoleLogic.m_pIns.SetFeverValue(0);
-			float realTime = 6f;
+			float realTime = TimeLong;
 
 			SpeedManager.m_pIns.StartDash(realTime, 1);
             

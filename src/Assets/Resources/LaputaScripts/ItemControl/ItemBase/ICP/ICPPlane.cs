@@ -4,6 +4,8 @@ using UnityEngine;
 
 namespace GameLogicNew.ItemLogic
 {
+	using BossLogic = global::BossLogic;
+
 	/// <summary>
 	/// 小飞机道具类
 	/// </summary>
