@@ -56,7 +56,6 @@ namespace Host
             s_Placed.Clear();
             using (EngineLoop.AssetScope())
             {
-                // The saved data and the managers' start come first, as the game's own start needs.
                 Place("LocalInfoLogic", Root("LocalInfoLogic"));
                 s_UIRoot = Root("UI Root");
                 foreach (string[] p in Panels)
@@ -80,6 +79,13 @@ namespace Host
                     if (IsSingleton(t) && !s_Placed.ContainsKey(t)) Place(t, Root(t.Name));
                 for (int i = 0; i < s_Roots.Count; i++) Placeholders.Fill(s_Roots[i]);
             }
+            // The panels wake after the singletons they call, and the game's start (LocalInfoLogic.Main: the managers'
+            // Init, the saved data, the title panel) runs once every other script has started.
+            GameObject start = s_Roots[0];
+            s_Roots.Remove(start);
+            s_Roots.Remove(s_UIRoot);
+            s_Roots.Add(s_UIRoot);
+            s_Roots.Add(start);
             foreach (GameObject r in s_Roots.ToArray()) EngineLoop.AddToScene(r);
         }
 
