@@ -1,0 +1,159 @@
+using System;
+using GameLogicNew.ItemLogic;
+using GameServer;
+using Host;
+using UnityEngine;
+using Xunit;
+
+namespace Game.Tests
+{
+    /// <summary>Purchases, redeem replies, share, video ads and the control server (its stand-in runs in-process).</summary>
+    public class PayTests : GameTest
+    {
+        static readonly int Port = Server.Start(0);
+
+        public PayTests()
+        {
+            Server.Reset();
+            Scenes.ServerAddress = "http://127.0.0.1:" + Port;
+        }
+
+        static int Saved(string key) { return LocalInfoLogic.m_pIns.GetInt(key, 0); }
+
+        [Fact]
+        public void APurchaseIsAnsweredUnpaidGrantsNothingAndShowsTheFailure()
+        {
+            StartGame();
+            int gold = Saved("GOLD");
+            Run("click PayManager.Invoke_BuyCoin1");
+            Assert.Contains("plug-in: Billing", Output);
+            Assert.Contains("analytics: PayCancel", Output);
+            Assert.Contains("label /UI Root/PopPackageLogic/FailureBuyPackage: 购买失败", Show());
+            Assert.Equal(gold, Saved("GOLD"));
+        }
+
+        [Fact]
+        public void OnlyTheTestsOwnPaidAnswerGrantsAPurchaseAndOnlyOnce()
+        {
+            StartGame();
+            AndroidJavaObject.PayNextPurchase();
+            Run("click PayManager.Invoke_BuyCoin1");
+            Assert.Equal(5000, Saved("GOLD"));
+            Assert.Contains("SuccessIntroduce: 金币X5000", Show());
+            Run("click PopPackageLogic.Invoke_CloseSuccessBuy", "click PayManager.Invoke_BuyCoin1");
+            Assert.Equal(5000, Saved("GOLD"));
+            Assert.Contains("FailureBuyPackage: 购买失败", Show());
+        }
+
+        [Fact]
+        public void TheMonthCardOnceBoughtGivesItsDailyAwardWithoutPayingAgain()
+        {
+            StartGame();
+            AndroidJavaObject.PayNextPurchase();
+            Run("click PayManager.Invoke_BuyMonthPackage");
+            Assert.Equal(1, Saved("HaveBuyMonthPackage"));
+            Assert.Contains("MonthPackageToday: 月卡今日奖励", Show());
+            Run("click PopPackageLogic.Invoke_CloseMonthPackageToday");
+            Assert.Equal(10000, Saved("GOLD"));
+            Assert.Equal(10, Saved("GEM"));
+            Assert.Equal(1, Saved("haveGetTodayMonthPackage"));
+        }
+
+        [Fact]
+        public void TheFreePackageNeedsNoPayment()
+        {
+            StartGame();
+            int dash = ItemClassManager.m_pIns.GetItemSurplusNumber(ItemType.IPDash);
+            int shield = ItemClassManager.m_pIns.GetItemSurplusNumber(ItemType.IPShield);
+            Run("click PayManager.Invoke_BuyFreePackage");
+            Assert.Equal(dash + 1, ItemClassManager.m_pIns.GetItemSurplusNumber(ItemType.IPDash));
+            Assert.Equal(shield + 1, ItemClassManager.m_pIns.GetItemSurplusNumber(ItemType.IPShield));
+            Assert.DoesNotContain("plug-in: Billing", Output);
+        }
+
+        [Fact]
+        public void ARedeemReplyGrantsItsRewards()
+        {
+            StartGame();
+            Run("send PopPackageLogic dn 1:1000;2:5;", "send RedeemGiftLogic OnRedeemSuccess 2:100;4:2;5:3;6:1;7:2;8:1;9:4;");
+            string shown = Show();
+            Assert.Contains("RedeemSuccessPanel: 兑换成功", shown);
+            Assert.Contains("RedeemSuccessTip: 兑换成功", shown);
+            Assert.Contains("/PropLogicManager/PropLogic4BoostAhead/PropItemNumTxt: 4", shown);
+            Assert.Equal(1100, Saved("GOLD"));
+            Assert.Equal(7, Saved("GEM"));
+            Assert.Equal(3, Saved("Own_SlotCount"));
+            Assert.Equal(1, Saved("Own_ReviveCount"));
+            Assert.Equal(2, Saved("DOUBLE_COIN"));
+            Assert.Equal(1, Saved("DOUBLE_SOUL"));
+            StartGame();
+            Assert.Equal(2, GameRunningData.m_pIns.PropMap[PROP_TYPE.DOUBLE_COIN].m_PropNum);
+        }
+
+        [Fact]
+        public void AFailedRedeemTellsAUselessCodeFromANetworkFailure()
+        {
+            StartGame();
+            Run("send RedeemGiftLogic OnRedeemFailed Error:used");
+            Assert.Contains("RedeemFailUselessTip: 兑换码无效", Show());
+            Run("send RedeemGiftLogic OnRedeemFailed timeout", "send PopPackageLogic dp Error");
+            string shown = Show();
+            Assert.Contains("RedeemFailNoNetTip: 网络异常，兑换失败", shown);
+            Assert.DoesNotContain("RedeemFailUselessTip", shown);
+            Assert.Contains("RedeemFailedPanel: 兑换码无效", shown);
+            Assert.Equal(0, Saved("GOLD"));
+        }
+
+        [Fact]
+        public void AShareGivesItsGemsOnceADay()
+        {
+            Server.Date = new DateTime(2024, 3, 6, 9, 0, 0);
+            StartGame();
+            UILogic.m_pIns.BringIn(PANEL_NAME.FINISH_PANEL); // a run over: the share buttons are on the results
+            Run("click GameUIController._invoke_ShareFriend", "click GameUIController._invoke_ShareWeibo");
+            Assert.Contains("share to SINA", string.Join("\n", Output));
+            Assert.Equal(2, Saved("GEM"));
+            Server.Date = new DateTime(2024, 3, 7, 9, 0, 0);
+            StartGame();
+            UILogic.m_pIns.BringIn(PANEL_NAME.FINISH_PANEL);
+            Run("click GameUIController._invoke_ShareFriendQuan");
+            Assert.Equal(4, Saved("GEM"));
+        }
+
+        [Fact]
+        public void TheServerDateDrivesTheDailyLogin()
+        {
+            Server.Date = new DateTime(2024, 3, 6, 9, 0, 0);
+            StartGame();
+            Assert.Equal(6, Saved("loginDays"));
+            Assert.Equal((int)DayOfWeek.Wednesday, DayilyLoginLogic.m_pInstance.GetDayOfWeek());
+            Assert.Equal(10, Saved("TodayAnswerChance"));
+        }
+
+        [Fact]
+        public void TheServerSwitchesReachTheGame()
+        {
+            StartGame();
+            Assert.True(GameUIController.m_pIns.enable_IAP_tip);
+            Assert.True(GameUIController.m_pIns.enableVideo);
+            Server.Switches["ENABLE_SHARE"] = "0";
+            Server.Switches["ENABLE_IAP_TIP"] = "0";
+            Server.Switches["ENABLE_UPDATE"] = "1";
+            StartGame();
+            Assert.False(GameUIController.m_pIns.enableShare);
+            Assert.False(GameUIController.m_pIns.enable_IAP_tip);
+            Assert.Contains("HaveNewVersionTipPanel: 发现新版本", Show());
+        }
+
+        [Fact]
+        public void WithoutTheServerTheGameKeepsItsOwnSwitches()
+        {
+            Scenes.ServerAddress = "http://127.0.0.1:1";
+            StartGame();
+            Assert.True(GameUIController.m_pIns.enableShare);
+            Assert.False(GameUIController.m_pIns.enableVideo);
+            Assert.False(GameUIController.m_pIns.enable_IAP_tip);
+            Assert.False(DailyLogPanel.m_pIns.m_bSuccessGetDate);
+        }
+    }
+}
