@@ -349,6 +349,8 @@ public class CharacterPanelLogic : MonoBehaviour
     public void Invoke_UnlockCharacter()
     {
         GameRunningData.m_pIns.UnlockHero(this.PreSeeRoleType);
+        this.showCurHeroModel();
+        this.ShowUnlockPanel(this.PreSeeRoleType);
     }
 
     public void HandUnlockHero()

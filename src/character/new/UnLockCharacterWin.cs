@@ -56,6 +56,7 @@ public class UnLockCharacterWin : MonoBehaviour
         this.WinObj.SetActive(false);
         GameRunningData.m_pIns.UnlockHero(this.curBuyRoleIndex);
         CollectInfoManager.instance.UnlockRole(this.curBuyRoleIndex);
+        PopPackageLogic.m_pIns.HandRoleSucesss(this.curBuyRoleIndex);
         if (UILogic.m_pIns.CurPanelName == PANEL_NAME.CHARACTER_PANEL)
         {
             CharacterPanelLogic.m_pIns.Init();
