@@ -45,6 +45,26 @@ namespace Game.Tests
             Assert.Contains("FailureBuyPackage: 购买失败", Show());
         }
 
+        // Each channel's plug-in answers in its own format; the game reads a cancel from it and a payment only when paid.
+        [Theory]
+        [InlineData(PAY_CHANNEL.PC_WOSTORE)]
+        [InlineData(PAY_CHANNEL.PC_GAME_BASE)]
+        [InlineData(PAY_CHANNEL.PC_EGAME_OFFLINE)]
+        public void EveryChannelReadsTheUnpaidAnswerAsACancel(PAY_CHANNEL channel)
+        {
+            StartGame();
+            PGIAPManager.sharedInstance.payChannel = channel;
+            PGIAPManager.sharedInstance.InitSMSPayChannel();
+            if (PGIAPManager.sharedInstance.payInfo.GetProduct(6) == null) // the carrier's product codes are not in the game
+                PGIAPManager.sharedInstance.payInfo.itemList.Add(new PayItem(6, "6", "5000金币", 2, new int[] { }));
+            Run("click PayManager.Invoke_BuyCoin1");
+            Assert.Contains("analytics: PayCancel", Output);
+            Assert.Equal(0, Saved("GOLD"));
+            AndroidJavaObject.PayNextPurchase();
+            Run("click PayManager.Invoke_BuyCoin1");
+            Assert.Equal(5000, Saved("GOLD"));
+        }
+
         [Fact]
         public void TheMonthCardOnceBoughtGivesItsDailyAwardWithoutPayingAgain()
         {
