@@ -172,7 +172,7 @@ public abstract class StatisticsInfoBase
         PropertyInfo[] pis = typeof(StatisticsInfoBase).GetProperties();
         foreach (var pi in pis)
         {
-            pi.SetValue(this, Convert.ToInt32(pi.GetValue(this, null)) + Convert.ToInt32(pi.GetValue(_param, null)), null);
+            pi.SetValue(this, Convert.ChangeType(Convert.ToInt32(pi.GetValue(this, null)) + Convert.ToInt32(pi.GetValue(_param, null)), pi.PropertyType), null);
         }
     }
 
