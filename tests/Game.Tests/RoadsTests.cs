@@ -37,6 +37,28 @@ namespace Game.Tests
         }
 
         [Fact]
+        public void ARunKeepsItsTrackBuiltAheadForMinutes()
+        {
+            StartAndLoad();
+            Run("key Escape", "click InitPanelLogic.Invoke_CharacterPanel", "click DailyLogPanel.Invoke_GetTodayAward", "click DailyLogPanel.Invoke_LogAwardOK",
+                "click InitPanelLogic.Invoke_CharacterPanel", "click CharacterPanelLogic.Invoke_StartGame", "click ItemBeginPanelLogic.Invoke_StartGame", "wait 2");
+            // The hero dashes through the obstacles, as with the start dash, so that nothing but a missing road stops him.
+            SpeedManager.m_pIns.StartDash(600f);
+            HashSet<RoadShapeType> shapes = new HashSet<RoadShapeType>();
+            for (int s = 0; s < 180; s++)
+            {
+                GameHost.Wait(1);
+                Vector3 hero = RoleControl.m_pIns.transform.position;
+                Assert.False(RoleControl.m_pIns.m_bDead, "the run ended at z " + hero.z);
+                Assert.True(SceneBuilder.m_pIns.m_NextLeftRoad.m_Obj.transform.position.z > hero.z, "no road built ahead of z " + hero.z);
+                Assert.True(System.Array.Exists(Physics.RaycastAll(new Ray(hero + Vector3.up * 5f, Vector3.down), 10f), h => h.collider.gameObject.tag.StartsWith("Road")), "no road under z " + hero.z);
+                shapes.Add(Info(SceneBuilder.m_pIns.m_CurrentRoad).m_shapeType);
+            }
+            Assert.True(SceneBuilder.m_pIns.m_RoadNum > 20);
+            Assert.Contains(RoadShapeType.ROAD_HIGH, shapes);
+        }
+
+        [Fact]
         public void CatalogueHasEveryDifficultyAndShapeTheBuilderAsksFor()
         {
             StartAndLoad();
