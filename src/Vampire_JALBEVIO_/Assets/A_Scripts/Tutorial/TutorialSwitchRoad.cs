@@ -46,8 +46,8 @@ public class TutorialSwitchRoad : TutorialBase
             {
                 HideTips();
                 m_Timer = 0;
-                m_pState = TUTORIAL_STATE.DOING;
             }
+            m_pState = TUTORIAL_STATE.DOING;
         }
 
         m_lastTime = m_Timer;
