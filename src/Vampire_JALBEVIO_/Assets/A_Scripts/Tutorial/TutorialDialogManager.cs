@@ -46,11 +46,11 @@ public class TutorialDialogManager : MonoBehaviour
     void Awake()
     {
         m_pIns = this;
+        m_DialogObj.SetActive(false);
     }
 
     public void Init()
     {
-        m_DialogObj.SetActive(false);
         ResetForceClick();
         LoadTutorialInfo();
     }
