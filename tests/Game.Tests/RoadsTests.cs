@@ -59,6 +59,19 @@ namespace Game.Tests
         }
 
         [Fact]
+        public void EverySkyRoadStartsWhereThePlaneFlies()
+        {
+            StartAndLoad();
+            SceneBuilder b = SceneBuilder.m_pIns;
+            Assert.Equal(new Vector3(0f, SceneBuilder4Plane.SkyHeight, -75f), b.CreateBeginPlaneRoad(500f));
+            GameObject firstFlight = b.PlaneSceneBuilder.m_CurrentRoad.m_Obj;
+            // A second paper plane: its road starts ahead of the hero (at z 0 here), and the first flight's goes.
+            Assert.Equal(new Vector3(0f, SceneBuilder4Plane.SkyHeight, 45f), b.CreatePlaneRoad(500f));
+            GameHost.Frames(1);
+            Assert.True(firstFlight == null);
+        }
+
+        [Fact]
         public void CatalogueHasEveryDifficultyAndShapeTheBuilderAsksFor()
         {
             StartAndLoad();

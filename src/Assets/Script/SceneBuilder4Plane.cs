@@ -50,6 +50,7 @@ public class SceneBuilder4Plane : MonoBehaviour
 
     public Vector3 CreateFirstRoad(Vector3 _curRoadPoint, float _roadLength = 500.0f)
     {
+        ClearAllRoads();
         m_CurrentRoadPoint = _curRoadPoint;
         Vector3 initPos = Vector3.zero;
 
