@@ -37,6 +37,27 @@ namespace Game.Tests
             Assert.StartsWith("panel: CHARACTER_PANEL", Show());
         }
 
+        // From the title into a run (the object pools fill a second after the start).
+        void StartRun()
+        {
+            Seed("");
+            StartGame(150);
+            ToCharacterSelect();
+            Run("click CharacterPanelLogic.Invoke_StartGame", "click ItemBeginPanelLogic.Invoke_StartGame");
+            Assert.StartsWith("panel: MAIN_PANEL", Show());
+        }
+
+        // Runs on until the hero falls and the revive offer shows, then gives up and waits for the results' tally.
+        void RunToTheResults()
+        {
+            for (int i = 0; i < 60 && !Show().Contains("ResurrectTip"); i++) Run("wait 1");
+            Run("click MainPanelLogic.Invoke_ResurrectNoReturn");
+            Assert.StartsWith("panel: FINISH_PANEL", Show());
+            Run("wait 8");
+        }
+
+        static float Distance() { return RoleRunLogic.m_pIns.CurStatisticsInfo.Length; }
+
         [Fact]
         public void TheStartShowsTheTitleWithTheSavedCoinsAndGems()
         {
@@ -92,6 +113,55 @@ namespace Game.Tests
             Assert.Contains("TotalGamePlayCountTxt: 3", shown);
             Assert.Contains("SingleScoreTxt: 2500", shown);
             Assert.Contains("SingleLengthTxt: 800", shown);
+        }
+
+        [Fact]
+        public void TheRecordsShowTheTotalsAfterARun()
+        {
+            StartRun();
+            RunToTheResults();
+            int score = RoleRunLogic.m_pIns.CurStatisticsInfo.Score, length = (int)Distance();
+            for (int i = 0; i < 4 && !Show().StartsWith("panel: INIT_PANEL"); i++) Run("key Escape");
+            Run("click InitPanelLogic.Invoke_RecordPanel");
+            string shown = Show();
+            Assert.StartsWith("panel: RECORD_PANEL", shown);
+            Assert.Contains("TotalGamePlayCountTxt: 1", shown);
+            Assert.Contains("TotalScoreTxt: " + score, shown);
+            Assert.Contains("TotalLengthTxt: " + length, shown);
+            Assert.Contains("SingleScoreTxt: " + score, shown);
+        }
+
+        [Fact]
+        public void PauseStopsTheRunAndResumeGoesOnAfterTheCountdown()
+        {
+            StartRun();
+            Run("wait 2", "key Escape");
+            Assert.StartsWith("panel: PAUSE_PANEL", Show());
+            float paused = Distance();
+            Run("wait 2");
+            Assert.Equal(paused, Distance());
+            Run("click PausePanelLogic.Invoke_BackToGame");
+            string shown = Show();
+            Assert.StartsWith("panel: MAIN_PANEL", shown);
+            Assert.Contains("CountDownTxt: 3", shown);
+            Run("wait 4");
+            Assert.True(Distance() > paused);
+        }
+
+        [Fact]
+        public void TheResultsAddTheRunsCoinsAndBestScoreThenPlayAgain()
+        {
+            StartRun();
+            RunToTheResults();
+            int coins = RoleRunLogic.m_pIns.CurStatisticsInfo.Gold, score = RoleRunLogic.m_pIns.CurStatisticsInfo.Score;
+            string shown = Show();
+            Assert.Contains("FinishPanel/TotalScoreText: " + score, shown);
+            Assert.Contains("text_highRecord: 历史最高分" + score, shown);
+            Assert.Equal(1000 + coins, Saved("GOLD"));
+            Assert.Equal(score, Saved("Single_Score"));
+            Run("click FinishPanelLogic.Invoke_RestartGame", "wait 1");
+            Assert.StartsWith("panel: MAIN_PANEL", Show());
+            Assert.Equal(0, RoleRunLogic.m_pIns.CurStatisticsInfo.Gold);
         }
 
         [Fact]
