@@ -5,7 +5,6 @@ namespace UnityEngine.SocialPlatforms { internal static class NamespaceMarker { 
 namespace SDK { internal static class NamespaceMarker { } }
 namespace GoogleMobileAds.Api { internal static class NamespaceMarker { } }
 namespace GameAnalyticsSDK { internal static class NamespaceMarker { } }
-namespace UMGameAnalyticsLibForAndroid { internal static class NamespaceMarker { } }
 namespace UM.GA { internal static class NamespaceMarker { } }
 namespace Tidy.Vector { internal static class NamespaceMarker { } }
 namespace URnd { internal static class NamespaceMarker { } }
