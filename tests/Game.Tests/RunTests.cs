@@ -138,6 +138,32 @@ namespace Game.Tests
         }
 
         [Fact]
+        public void APaperPlaneFliesItsDistanceThenLands()
+        {
+            StartRun("click ItemBeginPanelLogic.Invoke_BuyIBPlane");
+            Run("wait 2");
+            Assert.True(FlyControl.m_pIns.BeInAir && Hero.position.y > 10f, "y " + Hero.position.y);
+            Run("wait 8");
+            Assert.False(FlyControl.m_pIns.BeInAir || RoleControl.m_pIns.m_bDead);
+            Assert.True(Hero.position.y < 1f);
+            Assert.Equal("250", Label("/UI Root/MainPanel/DistanceTip"));
+        }
+
+        [Fact]
+        public void ARevivedHeroRunsOnAfterTheCountdown()
+        {
+            StartRun();
+            Obstacle(ObstacleType.FLOVER_BED, 0f, 3f);
+            Run("wait 1.5", "click PayManager.Invoke_BuyRevive", "wait 1");
+            float z = Hero.position.z;
+            Assert.Equal("10", Label("/UI Root/MainPanel/HPTxt"));
+            Assert.Equal("2", Label("/CountDownLogic/CountDownTxt"));
+            Run("wait 3");
+            Assert.False(RoleControl.m_pIns.m_bDead);
+            Assert.True(Hero.position.z > z + 5f && Hero.gameObject.activeInHierarchy);
+        }
+
+        [Fact]
         public void ResumingCountsDownBeforeTheRunGoesOn()
         {
             StartRun();
