@@ -16,6 +16,14 @@ namespace Host
         const BindingFlags Flags = BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly;
         const int MaxDepth = 3;
 
+        // References the game sets itself while it runs and tests for null before (the boss of the run, the
+        // tutorial step under way): empty in the scene, as Unity's scene leaves them.
+        static readonly HashSet<string> s_LeftEmpty = new HashSet<string>
+        {
+            "BossLogicManager.CurBossLogic",
+            "TutorialManager.m_CurrentTutorial",
+        };
+
         public static void Fill(GameObject root) { Fill(root, 0); }
 
         static void Fill(GameObject root, int depth)
@@ -46,7 +54,7 @@ namespace Host
                         if (v == null && IsUnityRef(ft.GetGenericArguments()[0])) f.SetValue(c, Activator.CreateInstance(ft));
                         continue;
                     }
-                    if (!IsUnityRef(ft) || (Object)v != null) continue;
+                    if (!IsUnityRef(ft) || (Object)v != null || s_LeftEmpty.Contains(t.Name + "." + f.Name)) continue;
                     Object made = Make(c.gameObject, f.Name, ft, depth);
                     if (made != null) f.SetValue(c, made);
                 }
