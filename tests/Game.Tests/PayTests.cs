@@ -79,6 +79,43 @@ namespace Game.Tests
             Assert.Equal(1, Saved("haveGetTodayMonthPackage"));
         }
 
+        // A player past the tutorial starts a run (the pools fill a second after the start) and falls: the resurrect offer.
+        void DieInARun()
+        {
+            PlayerPrefs.SetInt("FirstStartGame", 1);
+            PlayerPrefs.SetInt("TutorialState", 0);
+            StartGame(150);
+            Run("click InitPanelLogic.Invoke_CharacterPanel", "click DailyLogPanel.Invoke_GetTodayAward", "click DailyLogPanel.Invoke_LogAwardOK",
+                "click CharacterPanelLogic.Invoke_StartGame", "click ItemBeginPanelLogic.Invoke_StartGame", "wait 2.1");
+            Fall();
+            Assert.Contains("/UI Root/MainPanel/ResurrectTip", Show());
+        }
+
+        void Fall()
+        {
+            Transform hero = RoleControl.m_pIns.transform;
+            hero.position = new Vector3(0f, -6f, hero.position.z);
+            Run("wait 1.5");
+        }
+
+        [Fact]
+        public void TheFirstReviveIsAVideoThenRevivesArePaid()
+        {
+            DieInARun();
+            Run("click PayManager.Invoke_BuyRevive", "wait 1");
+            Assert.Contains("video ad: played", Output);
+            Assert.False(RoleControl.m_pIns.m_bDead);
+            Assert.DoesNotContain("/UI Root/MainPanel/ResurrectTip", Show());
+            Assert.Equal(1, GameRunningData.m_pIns.ReadVideoRevive);
+            Run("wait 5");
+            Fall();
+            Run("click PayManager.Invoke_BuyRevive");
+            Assert.Contains("plug-in: Billing", Output);
+            string shown = Show();
+            Assert.Contains("FailureBuyPackage: 购买失败", shown);
+            Assert.Contains("/UI Root/MainPanel/ResurrectTip", shown);
+        }
+
         [Fact]
         public void TheFreePackageNeedsNoPayment()
         {
