@@ -62,6 +62,10 @@ namespace Host
             hud.ResurrectRolePanel = new GameObject[6];
             for (int i = 0; i < 6; i++) hud.ResurrectRolePanel[i] = RunHidden(hud.ResurrectTip, "Role" + (i + 2), null);
             hud.Mask = RunHidden(hud.gameObject, "Mask", null);
+            // The score multiplier, the resume countdown and the HP tips are the HUD's too.
+            Place<ScoreMultipleLogic>(Child(hud.gameObject, "Multiple"));
+            Place<CountDownLogic>(Child(hud.gameObject, "CountDown"));
+            Place<HPTipManager>(Child(UIRoot, "HPTip"));
 
             Place<EffectFactory>(Root("EffectFactory")).m_EffectPrefabLst = HostAssets.EffectPrefabs.ToArray();
             Component weapons = Place("WeaponManager", Root("WeaponManager"));

@@ -108,7 +108,7 @@ namespace Game.Tests
             Obstacle(ObstacleType.FLOVER_BED, 0f, 3f);
             Run("wait 0.35");
             Assert.Equal("2", Label("/UI Root/MainPanel/HPTxt"));
-            Assert.Equal("-10", Label("/HPTipManager/HPTipReduceTxt"));
+            Assert.Equal("-10", Label("/UI Root/HPTip/HPTipReduceTxt"));
             Assert.False(RoleControl.m_pIns.m_bDead);
             Assert.Null(Label("/UI Root/MainPanel/ResurrectTip"));
         }
@@ -157,7 +157,7 @@ namespace Game.Tests
             Run("wait 1.5", "click PayManager.Invoke_BuyRevive", "wait 1");
             float z = Hero.position.z;
             Assert.Equal("10", Label("/UI Root/MainPanel/HPTxt"));
-            Assert.Equal("2", Label("/CountDownLogic/CountDownTxt"));
+            Assert.Equal("2", Label("/UI Root/MainPanel/CountDown/CountDownTxt"));
             Run("wait 3");
             Assert.False(RoleControl.m_pIns.m_bDead);
             Assert.True(Hero.position.z > z + 5f && Hero.gameObject.activeInHierarchy);
@@ -172,11 +172,11 @@ namespace Game.Tests
             Assert.Equal(PANEL_NAME.PAUSE_PANEL, UILogic.m_pIns.CurPanelName);
             Run("click PausePanelLogic.Invoke_BackToGame", "wait 1");
             float z = Hero.position.z;
-            Assert.Equal("2", Label("/CountDownLogic/CountDownTxt"));
+            Assert.Equal("2", Label("/UI Root/MainPanel/CountDown/CountDownTxt"));
             Run("wait 1.5");
             Assert.Equal(z, Hero.position.z);
             Run("wait 1");
-            Assert.Null(Label("/CountDownLogic/CountDownTxt"));
+            Assert.Null(Label("/UI Root/MainPanel/CountDown/CountDownTxt"));
             Assert.True(Hero.position.z > z + 5f);
         }
     }
