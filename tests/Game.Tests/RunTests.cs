@@ -18,7 +18,7 @@ namespace Game.Tests
                 "click CharacterPanelLogic.Invoke_StartGame");
             Run(beforeStart);
             Run("click ItemBeginPanelLogic.Invoke_StartGame", "wait 2.1");
-            Assert.True(PANEL_NAME.MAIN_PANEL == UILogic.m_pIns.CurPanelName, string.Join("\n", Output));
+            Assert.Equal(PANEL_NAME.MAIN_PANEL, UILogic.m_pIns.CurPanelName);
         }
 
         string Label(string path)
@@ -98,6 +98,17 @@ namespace Game.Tests
             Run("wait 1");
             Assert.Equal(0f, Hero.position.y, 1);
             Assert.Equal(CharacterState.Running, RoleControl.m_pIns.m_characterState);
+        }
+
+        [Fact]
+        public void ASwipeDownThrowsTheHerosWeapon()
+        {
+            StartRun();
+            Run("swipe down");
+            Assert.Equal(CharacterState.Attacking, RoleControl.m_pIns.m_characterState);
+            Run("wait 0.4");
+            Weapon thrown = Object.FindObjectOfType<Weapon>();
+            Assert.True(thrown.transform.parent == null && thrown.transform.position.z > Hero.position.z + 3f, thrown.transform.position + " hero " + Hero.position);
         }
 
         [Fact]
