@@ -1,0 +1,208 @@
+using GameLogicNew.ItemLogic;
+using Host;
+using UnityEngine;
+using Xunit;
+
+namespace Game.Tests
+{
+    public class ItemsTests : GameTest
+    {
+        // The start (the road catalogue loads on), the tutorial switched off, then character select past today's
+        // login award; the player then holds the coins and candy given.
+        void ToCharacterPanel(int gold, int gems = 0)
+        {
+            StartGame(150);
+            Run("click InitPanelLogic.Invoke_OptionsPanel", "click OptionPanelLogic.Invoke_EnableTutorial", "key Escape",
+                "click InitPanelLogic.Invoke_CharacterPanel", "click DailyLogPanel.Invoke_GetTodayAward", "click DailyLogPanel.Invoke_LogAwardOK");
+            Assert.Equal(PANEL_NAME.CHARACTER_PANEL, UILogic.m_pIns.CurPanelName);
+            Currency(CURRENCY_TYPE.GOLD).AddCurrency(gold - Currency(CURRENCY_TYPE.GOLD).CurrencyValue);
+            Currency(CURRENCY_TYPE.GEM).AddCurrency(gems - Currency(CURRENCY_TYPE.GEM).CurrencyValue);
+        }
+
+        static CurrencyTypeValuePair Currency(CURRENCY_TYPE type) { return GameRunningData.m_pIns.CurrencyInfoMap[type]; }
+
+        static Transform Hero { get { return RoleControl.m_pIns.transform; } }
+
+        // Through the pre-run panel into a run, past the camera's start.
+        void StartRun()
+        {
+            Random.seed = 2;
+            Run("click CharacterPanelLogic.Invoke_StartGame", "click ItemBeginPanelLogic.Invoke_StartGame");
+            RunOn(4);
+            Assert.True(CameraFocus.GameStartTruly);
+        }
+
+        // Runs on, jumping over what blocks the hero's lane, as a player does.
+        void RunOn(float seconds)
+        {
+            for (int i = 0; i < seconds * 30; i++)
+            {
+                bool blocked = false;
+                foreach (GameObject g in EngineLoop.AllSceneObjects)
+                {
+                    Collider c = g.GetComponent<Collider>();
+                    if (g.layer != Common.ROAD_BLOCK_COLLIDER || c == null || !c.enabled || !g.activeInHierarchy) continue;
+                    float gap = c.bounds.min.z - Hero.position.z;
+                    blocked |= Mathf.Abs(c.bounds.center.x - Hero.position.x) < 1f && gap > 2.5f && gap < 6.5f;
+                }
+                if (blocked && RoleControl.m_pIns.m_characterState != CharacterState.Jumping) { GameHost.Swipe("up"); i += 4; }
+                else GameHost.Frames(1);
+            }
+            Assert.False(RoleControl.m_pIns.m_bDead);
+        }
+
+        // An obstacle of the road's own kind, set down on the road ahead of the hero.
+        static void Obstacle(ObstacleType type, float ahead)
+        {
+            Object.Instantiate(PrefabInterface.m_pIns.getRoadObstacle(type), new Vector3(Hero.position.x, 0f, Hero.position.z + ahead), Quaternion.identity);
+        }
+
+        string Label(string path)
+        {
+            foreach (string line in Show().Split('\n'))
+                if (line.StartsWith("label /UI Root/" + path + ": ")) return line.Substring(line.IndexOf(": ") + 2);
+            return null;
+        }
+
+        [Fact]
+        public void PowerupUpgradeSpendsCoinsUpToTheMaximumLevel()
+        {
+            ToCharacterPanel(4500);
+            Run("click CharacterPanelLogic.Invoke_Powerups");
+            Assert.Equal("1", Label("PowerupsPanel/Prop/ICPMagnet/Level"));
+            Assert.Equal("3", Label("PowerupsPanel/Prop/ICPMagnet/MaxLevel"));
+            Assert.Equal("1000", Label("PowerupsPanel/Prop/ICPMagnet/Currency/GOLD/Value"));
+
+            Run("click PowerupsPanelLogic.Invoke_UpgradICPMagnet");
+            Assert.Equal("2", Label("PowerupsPanel/Prop/ICPMagnet/Level"));
+            Assert.Equal("3000", Label("PowerupsPanel/Prop/ICPMagnet/Currency/GOLD/Value"));
+            Assert.Equal("3500", Label("PowerupsPanel/TotalCoinsTxt"));
+
+            Run("click PowerupsPanelLogic.Invoke_UpgradICPMagnet");
+            Assert.Equal("3", Label("PowerupsPanel/Prop/ICPMagnet/Level"));
+            Assert.Equal("MAX", Label("PowerupsPanel/Prop/ICPMagnet/FullLevel"));
+            Assert.Null(Label("PowerupsPanel/Prop/ICPMagnet/Currency/GOLD/Value"));
+            Assert.Equal("500", Label("PowerupsPanel/TotalCoinsTxt"));
+            Assert.Equal(3, LocalInfoLogic.m_pIns.GetInt("ICPMagnetLevel", 1));
+
+            // Past the maximum, and with too few coins for another power-up, nothing is spent or raised.
+            Run("click PowerupsPanelLogic.Invoke_UpgradICPMagnet", "click PowerupsPanelLogic.Invoke_UpgradICPDash");
+            Assert.Equal("3", Label("PowerupsPanel/Prop/ICPMagnet/Level"));
+            Assert.Equal("1", Label("PowerupsPanel/Prop/ICPDash/Level"));
+            Assert.Equal("500", Label("PowerupsPanel/TotalCoinsTxt"));
+        }
+
+        [Fact]
+        public void StartItemsBoughtBeforeTheRunAreUsedInIt()
+        {
+            ToCharacterPanel(2500);
+            Run("click CharacterPanelLogic.Invoke_StartGame");
+            Assert.Equal("X1000", Label("ItemBeginPanel/IBMoreHP/Currency/GOLD/Value"));
+            Run("click ItemBeginPanelLogic.Invoke_BuyIBMoreHP", "click ItemBeginPanelLogic.Invoke_BuyIBDash");
+            Assert.Equal("1", Label("ItemBeginPanel/IBMoreHP/Count"));
+            Assert.Equal("1", Label("ItemBeginPanel/IBDash/Count"));
+            Assert.Equal("500", Label("ItemBeginPanel/TotalCoinsTxt"));
+            Run("click ItemBeginPanelLogic.Invoke_BuyIBMoreHP");
+            Assert.Equal("1", Label("ItemBeginPanel/IBMoreHP/Count"));
+            Assert.Equal("500", Label("ItemBeginPanel/TotalCoinsTxt"));
+
+            // More HP by 20 % of the hero's 10 for this run; both items are spent.
+            StartRun();
+            Assert.Equal("12", Label("MainPanel/HPMaxTxt"));
+            Assert.Equal(0, LocalInfoLogic.m_pIns.GetInt("IBMoreHPCount", -1));
+            Assert.Equal(0, LocalInfoLogic.m_pIns.GetInt("IBDashCount", -1));
+
+            // The hit that would end the run starts the limit dash instead, for its 6 s.
+            Obstacle(ObstacleType.FLOVER_BED, 3f);
+            Run("wait 0.5");
+            Obstacle(ObstacleType.FLOVER_BED, 3f);
+            Run("wait 0.5");
+            Assert.True(RoleControl.m_pIns.m_bDash);
+            Assert.Equal("BDash", Label("MainPanel/Progress/BDash/Name"));
+            Run("wait 5");
+            Assert.True(RoleControl.m_pIns.m_bDash);
+            Run("wait 0.7");
+            Assert.False(RoleControl.m_pIns.m_bDash);
+            Assert.Null(Label("MainPanel/Progress/BDash/Name"));
+        }
+
+        [Fact]
+        public void MagnetJarLastsItsTimeLengthenedByTheHerosSkill()
+        {
+            ToCharacterPanel(0);
+            StartRun();
+            Object.Instantiate(PrefabInterface.m_pIns.GetItem(ItemType.ICPMagnet), Hero.position + new Vector3(0f, 0f, 3f), Quaternion.identity);
+            RunOn(0.3f);
+            Assert.True(RoleRunLogic.m_pIns.BeSorbCoin());
+            Assert.Equal("CPMagnet", Label("MainPanel/Progress/CPMagnet/Name"));
+
+            // The magnet's 8 s, one more from the big-head son's skill (items last longer).
+            Assert.Equal(SkillType.MoreTime4Item, RoleRunLogic.m_pIns.CurSkill.CurSkillType);
+            RunOn(8.3f);
+            Assert.True(RoleRunLogic.m_pIns.BeSorbCoin());
+            Assert.NotNull(Label("MainPanel/Progress/CPMagnet/Name"));
+            RunOn(0.6f);
+            Assert.False(RoleRunLogic.m_pIns.BeSorbCoin());
+            Assert.Null(Label("MainPanel/Progress/CPMagnet/Name"));
+        }
+
+        [Fact]
+        public void ShieldInStockIsUsedShowsItsTimerBarAndTakesAHit()
+        {
+            ToCharacterPanel(0);
+            ItemClassManager.m_pIns.GetItem(ItemType.IPShield, 1);
+            StartRun();
+            Run("click MainPanelLogic.Invoke_UseIPShield");
+            Assert.Equal("0", MainPanelLogic.m_pIns.MainSurplusNumber[1].text);
+            Assert.Equal(0, LocalInfoLogic.m_pIns.GetInt("IPShieldCount", -1));
+            Assert.True(RoleRunLogic.m_pIns.BeInShield);
+            Assert.Equal("PShield", Label("MainPanel/Progress/PShield/Name"));
+            Run("wait 1");
+            Assert.Equal(0.9f, ProgressManager.m_pIns.AttachedItemLst[0].SliderObj.value, 1);
+
+            Obstacle(ObstacleType.FLOVER_BED, 3f);
+            Run("wait 0.35");
+            Assert.Equal("10", Label("MainPanel/HPTxt"));
+            Assert.False(RoleRunLogic.m_pIns.BeInShield);
+            Assert.Null(Label("MainPanel/Progress/PShield/Name"));
+        }
+
+        [Fact]
+        public void DashInStockLastsItsTimeAndEnds()
+        {
+            ToCharacterPanel(0);
+            ItemClassManager.m_pIns.GetItem(ItemType.IPDash, 1);
+            StartRun();
+            Run("click MainPanelLogic.Invoke_UseIPDash");
+            Assert.True(RoleControl.m_pIns.m_bDash);
+            Assert.Equal("Dash", Label("MainPanel/Progress/Dash/Name"));
+            Run("wait 4.7");
+            Assert.True(RoleControl.m_pIns.m_bDash);
+            Run("wait 0.5");
+            Assert.False(RoleControl.m_pIns.m_bDash);
+            Assert.Null(Label("MainPanel/Progress/Dash/Name"));
+        }
+
+        [Fact]
+        public void InRunItemWithNoneLeftIsBoughtWithCandyOrRefused()
+        {
+            ToCharacterPanel(0, 2);
+            StartRun();
+            Run("click MainPanelLogic.Invoke_UseIPShield");
+            Assert.True(GameUIController.m_pIns.m_PauseGame);
+            Assert.True(MainPanelLogic.m_pIns.IPShieldBuyDialog.activeSelf);
+            Assert.False(RoleRunLogic.m_pIns.BeInShield);
+
+            Run("click MainPanelLogic.Invoke_BuyIPShield");
+            Assert.Equal(0, (int)Currency(CURRENCY_TYPE.GEM).CurrencyValue);
+            Assert.False(GameUIController.m_pIns.m_PauseGame);
+            Assert.True(RoleRunLogic.m_pIns.BeInShield);
+            Assert.Equal(0, ItemClassManager.m_pIns.GetItemSurplusNumber(ItemType.IPShield));
+
+            // No candy left: the purchase goes to the billing plug-in, which answers unpaid.
+            Run("click MainPanelLogic.Invoke_BuyIPHealHP");
+            Assert.Equal(0, ItemClassManager.m_pIns.GetItemSurplusNumber(ItemType.IPHealHP));
+            Assert.Contains("plug-in: Billing", Output);
+        }
+    }
+}
