@@ -147,6 +147,28 @@ namespace Game.Tests
         }
 
         [Fact]
+        public void XiaoMingsSkillRevivesHimOnceWithPartOfHisHP()
+        {
+            ToCharacterPanel(40000);
+            Run("click CharacterPanelLogic.Invoke_NextPresentShowRole", "click CharacterPanelLogic.Invoke_NextPresentShowRole",
+                "click CharacterPanelLogic.Invoke_NextPresentShowRole", "click CharacterPanelLogic.Invoke_NextPresentShowRole",
+                "click CharacterPanelLogic.Invoke_UnlockCharacter");
+            StartRun();
+            Assert.Equal(SkillType.Revive, RoleRunLogic.m_pIns.CurSkill.CurSkillType);
+            Obstacle(ObstacleType.FLOVER_BED, 3f);
+            Run("wait 4");
+            Assert.False(RoleControl.m_pIns.m_bDead);
+            Assert.Equal("3", Label("MainPanel/HPTxt"));
+            Assert.Equal("1", Label("MainPanel/ReviveCount_Txt"));
+
+            // Once a run: past the revived hero's short invincibility, the next hit that would end it does.
+            RunOn(3);
+            Obstacle(ObstacleType.FLOVER_BED, 3f);
+            Run("wait 0.5");
+            Assert.True(RoleControl.m_pIns.m_bDead);
+        }
+
+        [Fact]
         public void ShieldInStockIsUsedShowsItsTimerBarAndTakesAHit()
         {
             ToCharacterPanel(0);
