@@ -12,9 +12,6 @@ namespace Host
     {
         static partial void BuildItems()
         {
-            // The road builder draws an item slot from 0 to 13: the slots past the last jar leave the road empty.
-            System.Array.Resize(ref ((PrefabInterface)Placed(typeof(PrefabInterface))).m_Item, 14);
-
             GameObject panel = Panel("PowerupsPanel");
             PowerupsPanelLogic powerups = Place<PowerupsPanelLogic>(panel);
             powerups.OptionItems = new GameObject[4];
