@@ -42,9 +42,11 @@ namespace UnityEngine
             public MonoBehaviour Target; public string Method; public float Time; public float Repeat;
         }
 
-        /// <summary>Forgets every object, clock and setting: a fresh engine.</summary>
+        /// <summary>Forgets every object, clock and setting: a fresh engine. Live scripts get OnDisable first, as when the
+        /// app quits, so that no static event keeps a handler of a gone script.</summary>
         public static void Reset()
         {
+            foreach (MonoBehaviour mb in LiveBehaviours()) CallMessage(mb, "OnDisable");
             foreach (GameObject g in s_Objects.ToArray()) g.m_Destroyed = true;
             s_Objects = new List<GameObject>();
             s_Coroutines = new List<Coroutine>();

@@ -161,20 +161,33 @@ namespace Game.Tests
             Assert.Equal(0, Saved("GOLD"));
         }
 
+        // A run given up at the resurrect offer ends on the results.
+        void ToTheResults()
+        {
+            DieInARun();
+            Run("click MainPanelLogic.Invoke_ResurrectNoReturn", "wait 8");
+            Assert.StartsWith("panel: FINISH_PANEL", Show());
+        }
+
         [Fact]
         public void AShareGivesItsGemsOnceADay()
         {
             Server.Date = new DateTime(2024, 3, 6, 9, 0, 0);
-            StartGame();
-            UILogic.m_pIns.BringIn(PANEL_NAME.FINISH_PANEL); // a run over: the share buttons are on the results
-            Run("click GameUIController._invoke_ShareFriend", "click GameUIController._invoke_ShareWeibo");
+            ToTheResults();
+            Assert.True(FinishPanelLogic.m_pIns.SharaBtnObj.activeInHierarchy);
+            int gems = Saved("GEM");
+            Run("click GameUIController._invoke_Share");
+            Assert.Contains("HighScoreSharePanel: 分享战绩", Show());
+            Run("click GameUIController._invoke_ShareFriend");
+            Assert.Contains("ShareSuccessAwardPop: 分享成功，获得棒棒糖X2", Show());
+            Run("click GameUIController._invoke_Share", "click GameUIController._invoke_ShareWeibo");
             Assert.Contains("share to SINA", string.Join("\n", Output));
-            Assert.Equal(2, Saved("GEM"));
+            Assert.Equal(gems + 2, Saved("GEM"));
             Server.Date = new DateTime(2024, 3, 7, 9, 0, 0);
-            StartGame();
-            UILogic.m_pIns.BringIn(PANEL_NAME.FINISH_PANEL);
-            Run("click GameUIController._invoke_ShareFriendQuan");
-            Assert.Equal(4, Saved("GEM"));
+            ToTheResults();
+            gems = Saved("GEM");
+            Run("click GameUIController._invoke_Share", "click GameUIController._invoke_ShareFriendQuan");
+            Assert.Equal(gems + 2, Saved("GEM"));
         }
 
         [Fact]
@@ -197,9 +210,11 @@ namespace Game.Tests
             Server.Switches["ENABLE_IAP_TIP"] = "0";
             Server.Switches["ENABLE_UPDATE"] = "1";
             StartGame();
-            Assert.False(GameUIController.m_pIns.enableShare);
             Assert.False(GameUIController.m_pIns.enable_IAP_tip);
             Assert.Contains("HaveNewVersionTipPanel: 发现新版本", Show());
+            Server.Switches["ENABLE_UPDATE"] = "0";
+            ToTheResults();
+            Assert.False(FinishPanelLogic.m_pIns.SharaBtnObj.activeInHierarchy);
         }
 
         [Fact]
