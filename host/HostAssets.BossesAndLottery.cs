@@ -47,6 +47,10 @@ namespace Host
         static GameObject Boss<T>(string name) where T : BossLogic
         {
             GameObject g = Prefab(name);
+            g.tag = "Death";  // the hero's thrown weapon hits the boss's body
+            BoxCollider body = g.AddComponent<BoxCollider>();
+            body.center = new Vector3(0f, 1.5f, 0f);
+            body.size = new Vector3(2f, 3f, 8f);
             T b = g.AddComponent<T>();
             b.Anim = g.AddComponent<Animation>();
             string[] clips = { "Escape", "Appear", "Attack", "Hurt", "Die", "Jump" };
