@@ -93,7 +93,11 @@ namespace Host
             {
                 GameObject g = Trigger(Tagged("BounceTrick" + (i + 1), "BounceTrick" + (i + 1)), new Vector3(2f, 0.5f, 2f), Common.ROAD_TRIGGER);
                 g.AddComponent<Animation>();
-                g.AddComponent<BounceTrick>().BType = (BounceType)(i + 1);
+                BounceTrick b = g.AddComponent<BounceTrick>();
+                b.BType = (BounceType)(i + 1);
+                b.ZSpeed = 14f;       // the hero's run speed on, up twice a jump's height, speed factor unchanged
+                b.YHeight = 5f;
+                b.SpeedFactor = 1f;
                 return g;
             });
             AccelerateTricks = Many(4, i =>
