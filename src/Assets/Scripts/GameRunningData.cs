@@ -625,7 +625,7 @@ public class GameRunningData : MonoBehaviour
 
     void loadPlayerInfo()
     {
-        PlayerInfoObj = new PlayerInfo(0, 0);
+        PlayerInfoObj = new PlayerInfo(LocalInfoLogic.m_pIns.GetInt("Own_ReviveCount", 0), LocalInfoLogic.m_pIns.GetInt("Own_SlotCount", 0));
         PropertyInfo[] tempArr = typeof(PlayerInfo).GetProperties();
         foreach (PropertyInfo item in tempArr)
         {
