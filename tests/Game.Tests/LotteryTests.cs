@@ -104,6 +104,17 @@ namespace Game.Tests
         }
 
         [Fact]
+        public void UpgradingTheLotteryPowerUpRaisesTheLotteryLevelToItsLast()
+        {
+            ToCharacterSelect("GOLD:10000");
+            Run("click CharacterPanelLogic.Invoke_Powerups");
+            for (int i = 0; i < 3; i++) Run("click PowerupsPanelLogic.Invoke_UpgradICPLottery");
+            Assert.Equal(3, LocalInfoLogic.m_pIns.GetInt("ICPLotteryLevel", 1));
+            Assert.Equal(3, Saved("CurLotteryLevel"));
+            Assert.Equal(LotteryManager.m_pIns.LConfig.MaxLevel, (int)LotteryManager.m_pIns.LRunningData.LotteryLevel);
+        }
+
+        [Fact]
         public void TheOlderSlotMachineSpendsTheOwnSlotCountsAndGrantsWhereItStops()
         {
             ToCharacterSelect("Own_SlotCount:1");
