@@ -138,7 +138,7 @@ namespace Host
             return false;
         }
 
-        /// <summary>What is on screen: the current panel, then every active label with text.</summary>
+        /// <summary>What is on screen: the current panel, then every active label with text and every partly filled bar.</summary>
         public static string Show()
         {
             StringBuilder sb = new StringBuilder();
@@ -156,6 +156,8 @@ namespace Host
             if (!t.gameObject.activeInHierarchy) return;
             UILabel l = t.GetComponent<UILabel>();
             if (l != null && l.enabled && !string.IsNullOrEmpty(l.text)) sb.Append("label ").Append(PathOf(t)).Append(": ").Append(l.text).Append('\n');
+            UISprite bar = t.GetComponent<UISprite>();
+            if (bar != null && bar.enabled && bar.fillAmount < 1f) sb.Append("bar ").Append(PathOf(t)).Append(": ").Append(bar.fillAmount.ToString("0.00", System.Globalization.CultureInfo.InvariantCulture)).Append('\n');
             SpriteText st = t.GetComponent<SpriteText>();
             if (st != null && st.enabled && !string.IsNullOrEmpty(st.Text)) sb.Append("label ").Append(PathOf(t)).Append(": ").Append(st.Text).Append('\n');
             foreach (Transform c in t) AppendLabels(c, sb);

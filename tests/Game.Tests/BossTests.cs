@@ -108,8 +108,9 @@ namespace Game.Tests
         {
             StartRun(10);
             PlayUntil(() => Boss.CurHP < Boss.AllHP);
-            Assert.Equal(Boss.CurHP / (float)Boss.AllHP, View.HPSprite.fillAmount, 3);
-            Assert.Contains("label /UI Root/MainPanel/BossView/HPTipTxt: -" + (Boss.AllHP - Boss.CurHP), Show());
+            string shown = Show();
+            Assert.Contains("bar /UI Root/MainPanel/BossView/HPBar/HP: " + (Boss.CurHP / (float)Boss.AllHP).ToString("0.00", System.Globalization.CultureInfo.InvariantCulture), shown);
+            Assert.Contains("label /UI Root/MainPanel/BossView/HPTipTxt: -" + (Boss.AllHP - Boss.CurHP), shown);
         }
 
         [Fact]
