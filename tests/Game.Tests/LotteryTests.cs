@@ -104,6 +104,22 @@ namespace Game.Tests
         }
 
         [Fact]
+        public void AfterTheDaysFreeRoundsAnotherCostsAGem()
+        {
+            PlayerPrefs.SetString("ThisWeekLastDay", new DateTime(2026, 12, 13, 10, 0, 0).ToString());
+            ToCharacterSelect("LoginDayOfWeek3:1,ThisWeekSignNumber:1,TodayAnswerChance:7,GEM:1");
+            Run("click CharacterPanelLogic.Invoke_QuestionButton");
+            Assert.Contains("label /UI Root/QuestionPanel/Regulation/RemainChance: 0", Show());
+            Run("click QuestionPanelLogic.Invoke_StartAnswerBtn");
+            Assert.True(QuestionPanelLogic.m_pIns.MoreAnswerChanceObj.activeSelf);
+            Assert.Equal(QuestionState.REGULATION, QuestionPanelLogic.m_pIns.CurQuestionState);
+            Run("click QuestionPanelLogic.Invoke_MoreAnswerChanceYes");
+            Assert.Equal(0, Saved("GEM"));
+            Assert.Equal(6, Saved("TodayAnswerChance"));
+            Assert.Equal(QuestionState.ANSWER, QuestionPanelLogic.m_pIns.CurQuestionState);
+        }
+
+        [Fact]
         public void UpgradingTheLotteryPowerUpRaisesTheLotteryLevelToItsLast()
         {
             ToCharacterSelect("GOLD:10000");
