@@ -18,13 +18,19 @@ namespace Game.Tests
             Scenes.ServerAddress = "http://127.0.0.1:" + Port;
         }
 
-        // A player's saved data (tutorial off), the start, today's award and character select.
-        void ToCharacterSelect(string saved)
+        // A player's saved data (tutorial off) and the start.
+        void StartWith(string saved)
         {
             foreach (string kv in ("FirstStartGame:1,TutorialState:0," + saved).Split(','))
                 if (kv.Length > 0) PlayerPrefs.SetInt(kv.Split(':')[0], int.Parse(kv.Split(':')[1]));
             PlayerPrefs.Save();
             StartGame(60);
+        }
+
+        // Then today's award and character select.
+        void ToCharacterSelect(string saved)
+        {
+            StartWith(saved);
             Run("click InitPanelLogic.Invoke_CharacterPanel", "click DailyLogPanel.Invoke_GetTodayAward", "click DailyLogPanel.Invoke_LogAwardOK");
         }
 
@@ -117,6 +123,22 @@ namespace Game.Tests
             Assert.Equal(0, Saved("GEM"));
             Assert.Equal(6, Saved("TodayAnswerChance"));
             Assert.Equal(QuestionState.ANSWER, QuestionPanelLogic.m_pIns.CurQuestionState);
+        }
+
+        [Fact]
+        public void TheThirdLoginDaysChestRollsItsBoxByItsTable()
+        {
+            PlayerPrefs.SetString("ThisWeekLastDay", new DateTime(2026, 12, 13, 10, 0, 0).ToString());
+            StartWith("LoginDayOfWeek1:1,LoginDayOfWeek2:1,ThisWeekSignNumber:2");
+            Run("click InitPanelLogic.Invoke_CharacterPanel", "click DailyLogPanel.Invoke_GetTodayAward");
+            int gold = Saved("GOLD"), gem = Saved("GEM");
+            UnityEngine.Random.seed = 1;  // the box: 24 and 11 of 100, 500 coins
+            Run("click DailyLogPanel.Invoke_LogAwardOK", "wait 5");
+            string shown = Show();
+            Assert.Contains("label /UI Root/DailyLogPanel/BoxAnimation/GetItemAnim/RandItemName: 金币", shown);
+            Assert.Contains("label /UI Root/DailyLogPanel/BoxAnimation/GetItemAnim/RandItemNumber: x500", shown);
+            Assert.Equal(gold + 500, Saved("GOLD"));
+            Assert.Equal(gem + 10, Saved("GEM"));
         }
 
         [Fact]
