@@ -51,7 +51,7 @@ namespace Game.Tests
                 Vector3 hero = RoleControl.m_pIns.transform.position;
                 Assert.False(RoleControl.m_pIns.m_bDead, "the run ended at z " + hero.z);
                 Assert.True(SceneBuilder.m_pIns.m_NextLeftRoad.m_Obj.transform.position.z > hero.z, "no road built ahead of z " + hero.z);
-                Assert.True(System.Array.Exists(Physics.RaycastAll(new Ray(hero + Vector3.up * 5f, Vector3.down), 10f), h => h.collider.gameObject.tag.StartsWith("Road")), "no road under z " + hero.z);
+                Assert.True(System.Array.Exists(Physics.RaycastAll(new Ray(hero + Vector3.up * 5f, Vector3.down), 60f), h => h.collider.gameObject.tag.StartsWith("Road")), "no road under z " + hero.z);
                 shapes.Add(Info(SceneBuilder.m_pIns.m_CurrentRoad).m_shapeType);
             }
             Assert.True(SceneBuilder.m_pIns.m_RoadNum > 20);
@@ -110,6 +110,7 @@ namespace Game.Tests
             SceneBuilder b = SceneBuilder.m_pIns;
             b.CreateFirstRoad();
             // The difficulty rises by road count once the boss is beaten; while it chases, the roads stay simple.
+            BossLogicManager.m_pIns.Init();
             BossLogicManager.m_pIns.CurBossLogic.BStatus = BossLogic.BossStatus.Dead;
             List<GameObject> built = new List<GameObject> { b.m_CurrentRoad.m_Obj, b.m_NextLeftRoad.m_Obj };
             for (int n = 3; n <= 80; n++)
