@@ -11,15 +11,39 @@ namespace Host
 {
     public static class GameHost
     {
-        /// <summary>Starts the game as a phone does: a fresh engine, the host's assets, the first scene.</summary>
+        static Dictionary<FieldInfo, object> s_StartStatics;
+
+        /// <summary>Starts the game as a phone does: a fresh engine, the game's static fields as a new process
+        /// has them, the host's assets, the first scene.</summary>
         public static void Start()
         {
             EngineLoop.Reset();
+            RestoreStatics();
             EngineLoop.SceneLoader = Scenes.Load;
             HostAssets.Register();
             Scenes.BuildMainMenu();
             EngineLoop.Frame();
         }
+
+        // The game's static fields (flags, counters, event handlers) at the first start; later starts in the
+        // same process set them back, as an app that is started again has them.
+        static void RestoreStatics()
+        {
+            if (s_StartStatics == null)
+            {
+                s_StartStatics = new Dictionary<FieldInfo, object>();
+                foreach (Type t in FindGameType("UILogic").Assembly.GetTypes())
+                {
+                    if (t.IsGenericTypeDefinition) continue;
+                    foreach (FieldInfo f in t.GetFields(BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly))
+                        if (!f.IsLiteral && !f.IsInitOnly) s_StartStatics[f] = Copy(f.GetValue(null));
+                }
+                return;
+            }
+            foreach (KeyValuePair<FieldInfo, object> p in s_StartStatics) p.Key.SetValue(null, Copy(p.Value));
+        }
+
+        static object Copy(object v) { Array a = v as Array; return a != null ? a.Clone() : v; }
 
         public static void Frames(int n) { EngineLoop.Frames(n); }
 

@@ -15,13 +15,10 @@ namespace Game.Tests
         static int HeroHP { get { return ((CurStatistics)RoleRunLogic.m_pIns.CurStatisticsInfo).HP; } }
         static bool Fighting { get { return Boss != null && (Boss.BStatus == BossLogic.BossStatus.Appear || Boss.BStatus == BossLogic.BossStatus.NormalAppear || Boss.BStatus == BossLogic.BossStatus.Dead); } }
         float m_NameShown;
-        static readonly int Port = Server.Start(0);
 
         public BossTests()
         {
-            Server.Reset();
             Server.Date = new DateTime(2026, 12, 9, 10, 0, 0);
-            Scenes.ServerAddress = "http://127.0.0.1:" + Port;
         }
 
         // Into a run from the title (tutorial off), with the hero upgraded to the full and power-ups bought before.

@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
+using GameServer;
 using Host;
 using UnityEngine;
 using Xunit;
@@ -9,9 +10,11 @@ using Xunit;
 
 namespace Game.Tests
 {
-    /// <summary>Starts the game as the host does, on a fresh engine and a fresh data folder, and keeps what it printed.</summary>
+    /// <summary>Starts the game as the host does, on a fresh engine and a fresh data folder, with the control
+    /// server's stand-in answering on loopback (its date fixed), and keeps what it printed.</summary>
     public abstract class GameTest : IDisposable
     {
+        static readonly int ServerPort = Server.Start(0);
         protected readonly List<string> Output = new List<string>();
         readonly string m_DataDir;
 
@@ -21,6 +24,9 @@ namespace Game.Tests
             Directory.CreateDirectory(m_DataDir);
             Environment.SetEnvironmentVariable("GAME_DATA_DIR", m_DataDir);
             EngineLoop.Output = s => { lock (Output) Output.Add(s); };
+            Server.Reset();
+            Server.Date = new DateTime(2026, 12, 9, 10, 0, 0);
+            Scenes.ServerAddress = "http://127.0.0.1:" + ServerPort;
         }
 
         /// <summary>Starts (or restarts) the game and lets it reach its first screen.</summary>

@@ -9,13 +9,10 @@ namespace Game.Tests
     /// <summary>The lottery after a run, the pre-run magic box, and the daily quiz with its reward box.</summary>
     public class LotteryTests : GameTest
     {
-        static readonly int Port = Server.Start(0);
 
         public LotteryTests()
         {
-            Server.Reset();
             Server.Date = new DateTime(2026, 12, 9, 10, 0, 0);
-            Scenes.ServerAddress = "http://127.0.0.1:" + Port;
         }
 
         // A player's saved data (tutorial off) and the start.

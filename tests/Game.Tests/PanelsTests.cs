@@ -9,15 +9,12 @@ namespace Game.Tests
     /// <summary>The start and the menu panels: title, options, records, daily login, character select, upgrade, back key, saved data.</summary>
     public class PanelsTests : GameTest
     {
-        static readonly int Port = Server.Start(0);
         static readonly DateTime Monday = new DateTime(2026, 12, 7, 10, 0, 0);
 
         public PanelsTests()
         {
-            Server.Reset();
             Server.Date = Monday;
             Server.Switches["ENABLE_IAP_TIP"] = "0";
-            Scenes.ServerAddress = "http://127.0.0.1:" + Port;
         }
 
         // A player's saved data before the game starts (the tutorial already switched off).

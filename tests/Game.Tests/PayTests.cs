@@ -10,12 +10,9 @@ namespace Game.Tests
     /// <summary>Purchases, redeem replies, share, video ads and the control server (its stand-in runs in-process).</summary>
     public class PayTests : GameTest
     {
-        static readonly int Port = Server.Start(0);
 
         public PayTests()
         {
-            Server.Reset();
-            Scenes.ServerAddress = "http://127.0.0.1:" + Port;
         }
 
         static int Saved(string key) { return LocalInfoLogic.m_pIns.GetInt(key, 0); }
