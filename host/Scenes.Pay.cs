@@ -13,7 +13,7 @@ namespace Host
 
         static partial void BuildPay()
         {
-            Place<PGIAPManager>(Root("PGIAPManager")).payChannel = PAY_CHANNEL.PC_THREENET;
+            Place<PGIAPManager>(Root("PGIAPManager")).payChannel = PAY_CHANNEL.PC_WOSTORE;
             Place<PayManager>(Root("PayManager"));
             Place<SocialManager>(Root("SocialManager"));
             Place<YouMiManager>(Root("YouMiManager"));

@@ -224,7 +224,7 @@ namespace Game.Tests
             // No candy left: the purchase goes to the billing plug-in, which answers unpaid.
             Run("click MainPanelLogic.Invoke_BuyIPHealHP");
             Assert.Equal(0, ItemClassManager.m_pIns.GetItemSurplusNumber(ItemType.IPHealHP));
-            Assert.Contains("plug-in: Billing", Output);
+            Assert.Contains("plug-in: BillingForWoStore", Output);
         }
     }
 }

@@ -252,7 +252,9 @@ namespace Game.Tests
             Seed("");
             StartGame();
             Run("key Escape");
-            Assert.Contains("plug-in: Exit", Output);
+            Assert.Contains("label /UI Root/InitPanel/ExitTip: 确定要退出游戏吗？", Show());
+            Run("click InitPanelLogic.Invoke_ExitGameTipNo");
+            Assert.DoesNotContain("ExitTip", Show());
             Run("click InitPanelLogic.Invoke_OptionsPanel", "key Escape");
             Assert.StartsWith("panel: INIT_PANEL", Show());
             Run("click InitPanelLogic.Invoke_RecordPanel", "key Escape");

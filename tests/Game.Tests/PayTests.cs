@@ -23,7 +23,7 @@ namespace Game.Tests
             StartGame();
             int gold = Saved("GOLD");
             Run("click PayManager.Invoke_BuyCoin1");
-            Assert.Contains("plug-in: Billing", Output);
+            Assert.Contains("plug-in: BillingForWoStore", Output);
             Assert.Contains("analytics: PayCancel", Output);
             Assert.Contains("label /UI Root/PopPackageLogic/FailureBuyPackage: 购买失败", Show());
             Assert.Equal(gold, Saved("GOLD"));
@@ -107,7 +107,7 @@ namespace Game.Tests
             Run("wait 5");
             Fall();
             Run("click PayManager.Invoke_BuyRevive");
-            Assert.Contains("plug-in: Billing", Output);
+            Assert.Contains("plug-in: BillingForWoStore", Output);
             string shown = Show();
             Assert.Contains("FailureBuyPackage: 购买失败", shown);
             Assert.Contains("/UI Root/MainPanel/ResurrectTip", shown);
@@ -122,7 +122,7 @@ namespace Game.Tests
             Run("click PayManager.Invoke_BuyFreePackage");
             Assert.Equal(dash + 1, ItemClassManager.m_pIns.GetItemSurplusNumber(ItemType.IPDash));
             Assert.Equal(shield + 1, ItemClassManager.m_pIns.GetItemSurplusNumber(ItemType.IPShield));
-            Assert.DoesNotContain("plug-in: Billing", Output);
+            Assert.DoesNotContain(Output, l => l.StartsWith("plug-in: Billing"));
         }
 
         [Fact]

@@ -4,12 +4,6 @@ namespace Game.Tests
 {
     public class SoundTests : GameTest
     {
-        // The host's pay channel (three-net carrier) starts a fresh install muted; the options switch them on.
-        void SwitchOnInOptions()
-        {
-            Run("click InitPanelLogic.Invoke_OptionsPanel", "click OptionPanelLogic.Invoke_EnableMusic", "click OptionPanelLogic.Invoke_EnableSound");
-        }
-
         bool Heard(string prefix) { lock (Output) return Output.Exists(l => l.StartsWith(prefix)); }
 
         // Music per screen and button sounds are played by name, and the switches' choice is kept over a restart.
@@ -17,12 +11,10 @@ namespace Game.Tests
         public void TitleMusicAndButtonSoundsPlayByName()
         {
             StartGame();
-            Assert.False(Heard("music:") || Heard("sound:"));
-            SwitchOnInOptions();
             Assert.Contains("music: TitleMusic", Output);
             Output.Clear();
-            Run("click UILogic.BringLastPanelIn");
-            Assert.Equal(new[] { "sound: Button" }, Output.FindAll(l => l.StartsWith("sound:")));
+            Run("click InitPanelLogic.Invoke_OptionsPanel", "click UILogic.BringLastPanelIn");
+            Assert.Equal(new[] { "sound: Button", "sound: Button" }, Output.FindAll(l => l.StartsWith("sound:")));
 
             Output.Clear();
             StartGame();
@@ -35,8 +27,7 @@ namespace Game.Tests
         public void MusicSwitchedOffStaysOffAfterRestart()
         {
             StartGame();
-            SwitchOnInOptions();
-            Run("click OptionPanelLogic.Invoke_EnableMusic");
+            Run("click InitPanelLogic.Invoke_OptionsPanel", "click OptionPanelLogic.Invoke_EnableMusic");
             Output.Clear();
             StartGame();
             Run("click InitPanelLogic.Invoke_OptionsPanel");
@@ -51,7 +42,7 @@ namespace Game.Tests
         public void SoundSwitchedOffSilencesButtonsAfterRestart()
         {
             StartGame();
-            SwitchOnInOptions();
+            Run("click InitPanelLogic.Invoke_OptionsPanel");
             Output.Clear();
             Run("click OptionPanelLogic.Invoke_EnableSound");
             Assert.False(Heard("sound:"));

@@ -35,8 +35,7 @@ namespace Game.Tests
         void StartTutorialRun()
         {
             StartGame(60);
-            Run("click InitPanelLogic.Invoke_OptionsPanel", "click OptionPanelLogic.Invoke_EnableSound", "click UILogic.BringLastPanelIn",
-                "click InitPanelLogic.Invoke_CharacterPanel");
+            Run("click InitPanelLogic.Invoke_CharacterPanel");
             Assert.Contains("sound: BigHead_Tutorial", Output);
             Assert.Equal("Hi, I'm Big Head! Let me show you how to run.", Label("/UI Root/TutorialDialog/Text"));
             Next(3);
