@@ -48,7 +48,10 @@ namespace Game.Tests
         public void FirstRunStepsShowTheirTipsWaitAndEndOnTheAction()
         {
             StartTutorialRun();
-            // lanes and corners: the arrow at the corner, the game waits for the swipe, and the step ends on the next road
+            // lanes and corners: the arrow at each corner, the game waits for the swipe, and the step ends on the next road
+            Assert.True(Until(() => Label("/UI Root/Tutorial/SwitchRoad/LeftArrow") == "<", 10));
+            AssertWaits();
+            GameHost.Swipe("left");
             Assert.True(Until(() => Label("/UI Root/Tutorial/SwitchRoad/RightArrow") == ">", 10));
             AssertWaits();
             GameHost.Swipe("right");
@@ -74,6 +77,7 @@ namespace Game.Tests
                 string dialog = Label("/UI Root/TutorialDialog/Text");
                 if (dialog == "Now run as far as you can!") return true;
                 if (dialog != null) Next(1);
+                else if (Label("/UI Root/Tutorial/SwitchRoad/LeftArrow") != null) GameHost.Swipe("left");
                 else if (Label("/UI Root/Tutorial/SwitchRoad/RightArrow") != null) GameHost.Swipe("right");
                 else if (Label("/UI Root/Tutorial/Jump/TeachTipSwipe") != null) GameHost.Swipe("up");
                 return false;

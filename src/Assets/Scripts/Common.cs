@@ -20,7 +20,8 @@ public static class Common
     public const int OFF_ROAD_BUILDING_COLLIDER = 9;
     public const int ROAD_BLOCK_COLLIDER = 10;
 
-    public static readonly Vector3 START_POS = Vector3.zero;
+    // 开场: 角色站在起点路上, 摄像机开场动画停在其后 (CameraFocus.Cam_Start_To_Pos, z = -50), 第一段道路从 z = 0 开始
+    public static readonly Vector3 START_POS = new Vector3(0f, 0f, -45f);
     // 死亡后角色移出视野
     public static readonly Vector3 ROLE_DEAD_POS = new Vector3(0f, -100f, 0f);
 
