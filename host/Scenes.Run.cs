@@ -27,7 +27,8 @@ namespace Host
             Place<Shadow>(shadow);
 
             GameObject rig = Root("CameraRoot");
-            rig.transform.position = new Vector3(0f, 3f, -10f);
+            // Behind the hero at the start, short of where the opening move ends (CameraFocus.Cam_Start_To_Pos).
+            rig.transform.position = new Vector3(0f, 3f, -55f);
             CameraFocus focus = Place<CameraFocus>(rig);
             rig.AddComponent<Animation>();
             Place<MainCameraAnimController>(rig);

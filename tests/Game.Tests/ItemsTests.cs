@@ -135,10 +135,17 @@ namespace Game.Tests
             RunOn(0.3f);
             Assert.True(RoleRunLogic.m_pIns.BeSorbCoin());
             Assert.Equal("CPMagnet", Label("MainPanel/Progress/CPMagnet/Name"));
+            // A coin in the next lane, ahead, is drawn to the hero and counted.
+            GameObject coin = (GameObject)Object.Instantiate(PrefabInterface.m_pIns.getCoinPrefab(0), Hero.position + new Vector3(2f, 1f, 8f), Quaternion.identity);
+            int gold = RoleRunLogic.m_pIns.CurStatisticsInfo.Gold;
+            RunOn(0.2f);
+            Assert.True(coin.transform.IsChildOf(RoleControl.m_pIns.transform));
+            RunOn(0.8f);
+            Assert.True(RoleRunLogic.m_pIns.CurStatisticsInfo.Gold >= gold + coin.GetComponent<Coin>().m_CoinValue);
 
             // The magnet's 8 s, one more from the big-head son's skill (items last longer).
             Assert.Equal(SkillType.MoreTime4Item, RoleRunLogic.m_pIns.CurSkill.CurSkillType);
-            RunOn(8.3f);
+            RunOn(7.3f);
             Assert.True(RoleRunLogic.m_pIns.BeSorbCoin());
             Assert.NotNull(Label("MainPanel/Progress/CPMagnet/Name"));
             RunOn(0.6f);

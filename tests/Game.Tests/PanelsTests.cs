@@ -117,7 +117,8 @@ namespace Game.Tests
         {
             StartRun();
             RunToTheResults();
-            int score = RoleRunLogic.m_pIns.CurStatisticsInfo.Score, length = (int)Distance();
+            // The totals add the run's distance as a whole number (rounded, as Convert.ToInt32 does).
+            int score = RoleRunLogic.m_pIns.CurStatisticsInfo.Score, length = System.Convert.ToInt32(Distance());
             for (int i = 0; i < 4 && !Show().StartsWith("panel: INIT_PANEL"); i++) Run("key Escape");
             Run("click InitPanelLogic.Invoke_RecordPanel");
             string shown = Show();
