@@ -103,7 +103,12 @@ namespace Host
             AccelerateTricks = Many(4, i =>
             {
                 GameObject g = Trigger(Tagged("AccelerateTrick" + (i + 1), "AccelerateTrick" + (i + 1)), new Vector3(2f, 0.5f, 4f), Common.ROAD_TRIGGER);
-                g.AddComponent<AccelerateTrick>().AType = (AccelerateType)(i + 1);
+                AccelerateTrick a = g.AddComponent<AccelerateTrick>();
+                a.AType = (AccelerateType)(i + 1);
+                // Speed pads run the hero faster for a stretch; the third kind (no speed-up effect) slows him.
+                a.ZSpeed = a.AType == AccelerateType.Accelerate3 ? 8f : 18f + 4f * i;
+                a.ZDistance = 60f;
+                a.SpeedFactor = 1f;
                 return g;
             });
         }
