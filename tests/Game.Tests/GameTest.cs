@@ -38,6 +38,26 @@ namespace Game.Tests
 
         protected string Show() { return GameHost.Show(); }
 
+        protected static Transform Hero { get { return RoleControl.m_pIns.transform; } }
+
+        // Runs on, jumping over what blocks the hero's lane, as a player does.
+        protected void RunOn(float seconds)
+        {
+            for (int i = 0; i < seconds * 30; i++)
+            {
+                bool blocked = false;
+                foreach (GameObject g in EngineLoop.AllSceneObjects)
+                {
+                    Collider c = g.GetComponent<Collider>();
+                    if (g.layer != Common.ROAD_BLOCK_COLLIDER || c == null || !c.enabled || !g.activeInHierarchy) continue;
+                    float gap = c.bounds.min.z - Hero.position.z;
+                    blocked |= Mathf.Abs(c.bounds.center.x - Hero.position.x) < 1f && gap > 2.5f && gap < 6.5f;
+                }
+                if (blocked && RoleControl.m_pIns.m_characterState != CharacterState.Jumping) { GameHost.Swipe("up"); i += 4; }
+                else GameHost.Frames(1);
+            }
+        }
+
         protected void Run(params string[] commands) { foreach (string c in commands) Program.Run(c); }
 
         public void Dispose()

@@ -21,7 +21,6 @@ namespace Game.Tests
 
         static CurrencyTypeValuePair Currency(CURRENCY_TYPE type) { return GameRunningData.m_pIns.CurrencyInfoMap[type]; }
 
-        static Transform Hero { get { return RoleControl.m_pIns.transform; } }
 
         // Through the pre-run panel into a run, past the camera's start.
         void StartRun()
@@ -32,22 +31,10 @@ namespace Game.Tests
             Assert.True(CameraFocus.GameStartTruly);
         }
 
-        // Runs on, jumping over what blocks the hero's lane, as a player does.
-        void RunOn(float seconds)
+        // Runs on as a player does; the hero must still be running.
+        new void RunOn(float seconds)
         {
-            for (int i = 0; i < seconds * 30; i++)
-            {
-                bool blocked = false;
-                foreach (GameObject g in EngineLoop.AllSceneObjects)
-                {
-                    Collider c = g.GetComponent<Collider>();
-                    if (g.layer != Common.ROAD_BLOCK_COLLIDER || c == null || !c.enabled || !g.activeInHierarchy) continue;
-                    float gap = c.bounds.min.z - Hero.position.z;
-                    blocked |= Mathf.Abs(c.bounds.center.x - Hero.position.x) < 1f && gap > 2.5f && gap < 6.5f;
-                }
-                if (blocked && RoleControl.m_pIns.m_characterState != CharacterState.Jumping) { GameHost.Swipe("up"); i += 4; }
-                else GameHost.Frames(1);
-            }
+            base.RunOn(seconds);
             Assert.False(RoleControl.m_pIns.m_bDead);
         }
 

@@ -6,7 +6,6 @@ namespace Game.Tests
 {
     public class RunTests : GameTest
     {
-        static Transform Hero { get { return RoleControl.m_pIns.transform; } }
 
         // From the title (tutorial switched off) past today's award and the pre-run panel into a run, past the camera's start.
         void StartRun(params string[] beforeStart)
@@ -34,24 +33,6 @@ namespace Game.Tests
         static void Obstacle(ObstacleType type, float x, float ahead)
         {
             Object.Instantiate(PrefabInterface.m_pIns.getRoadObstacle(type), new Vector3(x, 0f, Hero.position.z + ahead), Quaternion.identity);
-        }
-
-        // Runs on, jumping over what blocks the hero's lane, as a player does.
-        void RunOn(float seconds)
-        {
-            for (int i = 0; i < seconds * 30; i++)
-            {
-                bool blocked = false;
-                foreach (GameObject g in EngineLoop.AllSceneObjects)
-                {
-                    Collider c = g.GetComponent<Collider>();
-                    if (g.layer != Common.ROAD_BLOCK_COLLIDER || c == null || !c.enabled || !g.activeInHierarchy) continue;
-                    float gap = c.bounds.min.z - Hero.position.z;
-                    blocked |= Mathf.Abs(c.bounds.center.x - Hero.position.x) < 1f && gap > 2.5f && gap < 6.5f;
-                }
-                if (blocked && RoleControl.m_pIns.m_characterState != CharacterState.Jumping) { GameHost.Swipe("up"); i += 4; }
-                else GameHost.Frames(1);
-            }
         }
 
         [Fact]
