@@ -82,6 +82,17 @@ namespace Game.Tests
         }
 
         [Fact]
+        public void TheExitTipsYesQuitsTheGame()
+        {
+            Seed("");
+            StartGame();
+            Run("key Escape");
+            Assert.False(Application.HasQuit);
+            Assert.False(Program.Run("click InitPanelLogic.Invoke_ExitGameTipYes"));
+            Assert.True(Application.HasQuit);
+        }
+
+        [Fact]
         public void AnOptionSwitchedTakesEffectAndIsKeptAfterARestart()
         {
             Seed("");
