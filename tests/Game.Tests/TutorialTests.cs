@@ -37,10 +37,10 @@ namespace Game.Tests
             StartGame(60);
             Run("click InitPanelLogic.Invoke_CharacterPanel");
             Assert.Contains("sound: BigHead_Tutorial", Output);
-            Assert.Equal("Hi, I'm Big Head! Let me show you how to run.", Label("/UI Root/TutorialDialog/Text"));
+            Assert.Equal("嗨，我是大头儿子！我来教你怎么跑。", Label("/UI Root/TutorialDialog/Text"));
             Next(3);
             Assert.Equal(RoadID.RoadID_Tutorial_01, SceneBuilder.m_pIns.m_CurrentRoad.m_ID);
-            Assert.True(Until(() => Label("/UI Root/TutorialDialog/Text") == "Swipe up to jump.", 10));
+            Assert.True(Until(() => Label("/UI Root/TutorialDialog/Text") == "向上滑动，跳起来。", 10));
             Next(4);
         }
 
@@ -57,8 +57,8 @@ namespace Game.Tests
             GameHost.Swipe("right");
             Assert.True(Until(() => Heard("sound: TutorialStepFinish") == 1, 10));
             // the jump over the flower beds: the tips, the game waits for the jump, the step ends after it
-            Assert.True(Until(() => Label("/UI Root/Tutorial/Jump/TeachTipSwipe") == "Swipe up", 30));
-            Assert.Equal("to jump", Label("/UI Root/Tutorial/Jump/TeachTipToJump"));
+            Assert.True(Until(() => Label("/UI Root/Tutorial/Jump/TeachTipSwipe") == "向上滑动", 30));
+            Assert.Equal("跳起来", Label("/UI Root/Tutorial/Jump/TeachTipToJump"));
             AssertWaits();
             Assert.Equal(3, Heard("sound: TutorialStepFinish"));
             GameHost.Swipe("up");
@@ -75,7 +75,7 @@ namespace Game.Tests
             Assert.True(Until(() =>
             {
                 string dialog = Label("/UI Root/TutorialDialog/Text");
-                if (dialog == "Now run as far as you can!") return true;
+                if (dialog == "现在尽情地跑吧！") return true;
                 if (dialog != null) Next(1);
                 else if (Label("/UI Root/Tutorial/SwitchRoad/LeftArrow") != null) GameHost.Swipe("left");
                 else if (Label("/UI Root/Tutorial/SwitchRoad/RightArrow") != null) GameHost.Swipe("right");
