@@ -135,17 +135,11 @@ namespace Host
             {
                 Vector2 p = start + d * (length * Mathf.Min(i, steps) / steps);
                 TouchPhase ph = i == 0 ? TouchPhase.Began : i == steps + 1 ? TouchPhase.Ended : TouchPhase.Moved;
-                frames.Add(new[] { new Touch { fingerId = 0, position = p, deltaPosition = p - last, deltaTime = EngineLoop.FrameTime, tapCount = 1, phase = ph } });
+                frames.Add(new[] { new Touch { position = p, deltaPosition = p - last, phase = ph } });
                 last = p;
             }
             Input.QueueTouchFrames(frames);
-            for (int i = 0; i < frames.Count; i++)
-            {
-                Input.mousePosition = frames[i][0].position;
-                if (i == 0) Input.SetMouseButton(0, true);
-                if (i == frames.Count - 1) Input.SetMouseButton(0, false);
-                EngineLoop.Frame();
-            }
+            EngineLoop.Frames(frames.Count);
         }
 
         /// <summary>A native plug-in's message to a scene object, as UnitySendMessage delivers it.</summary>

@@ -4,8 +4,5 @@ using UnityEngine;
 public class SpriteText : MonoBehaviour
 {
     string m_Text = "";
-    public Color color = Color.white;
     public string Text { get { return m_Text; } set { m_Text = value ?? ""; } }
-    public string text { get { return m_Text; } set { Text = value; } }
-    public void SetColor(Color c) { color = c; }
 }

@@ -20,11 +20,6 @@ namespace LitJson
                 return new JsonData(v);
             }
         }
-        public JsonData this[int index] { get { return new JsonData(m_Element[index]); } }
-        public int Count { get { return m_Element.ValueKind == JsonValueKind.Array ? m_Element.GetArrayLength() : 0; } }
-        public bool IsObject { get { return m_Element.ValueKind == JsonValueKind.Object; } }
-        public bool IsArray { get { return m_Element.ValueKind == JsonValueKind.Array; } }
-        public bool IsString { get { return m_Element.ValueKind == JsonValueKind.String; } }
 
         public override string ToString()
         {
@@ -37,8 +32,6 @@ namespace LitJson
                 default: return m_Element.GetRawText();
             }
         }
-        public static explicit operator string(JsonData d) { return d.ToString(); }
-        public static explicit operator int(JsonData d) { return d.m_Element.GetInt32(); }
     }
 
     public static class JsonMapper

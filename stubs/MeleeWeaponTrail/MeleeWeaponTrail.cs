@@ -13,7 +13,6 @@ public class MeleeWeaponTrail : MonoBehaviour
     public void Init() { m_Points.Clear(); }
     public void SetRoot(Transform root) { m_Root = root; }
     public void ClearAllPoint() { m_Points.Clear(); }
-    public int PointCount { get { return m_Points.Count; } }
 
     void Update()
     {

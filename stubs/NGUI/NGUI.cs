@@ -6,19 +6,15 @@ using UnityEngine;
 public class UIWidget : MonoBehaviour
 {
     public Color color = Color.white;
-    public int depth;
     public int width = 100;
     public int height = 100;
     public float alpha { get { return color.a; } set { color.a = value; } }
     public Vector2 localSize { get { return new Vector2(width, height); } }
-    public virtual void MakePixelPerfect() { }
 }
 
 public class UILabel : UIWidget
 {
     string mText = "";
-    public int fontSize = 20;
-    public Color effectColor = Color.black;
     public string text { get { return mText; } set { mText = value ?? ""; } }
 }
 
@@ -31,12 +27,11 @@ public class UISprite : UIWidget
     public UIAtlas atlas;
     public string spriteName = "";
     public float fillAmount = 1f;
-    public override void MakePixelPerfect() { }
+    public void MakePixelPerfect() { }
 }
 
 public class UIGrid : MonoBehaviour
 {
-    public float cellWidth = 200f;
     public float cellHeight = 200f;
     public bool repositionNow;
 
@@ -70,14 +65,11 @@ public class NGUISlider : NGUIProgressBar
 public class NGUIButton : MonoBehaviour
 {
     public string normalSprite = "";
-    public bool isEnabled = true;
 }
 
 public class UIScrollView : MonoBehaviour
 {
     public NGUIProgressBar verticalScrollBar;
-    public NGUIProgressBar horizontalScrollBar;
-    public void ResetPosition() { }
 }
 
 public class UIToggle : UIWidget
@@ -97,12 +89,6 @@ public class UILocalize : MonoBehaviour
 
 public class UIPlayTween : MonoBehaviour
 {
-    public GameObject tweenTarget;
-    public void Play(bool forward)
-    {
-        GameObject go = tweenTarget != null ? tweenTarget : gameObject;
-        foreach (UITweener t in go.GetComponentsInChildren<UITweener>(true)) t.Play(forward);
-    }
 }
 
 public class UICamera : MonoBehaviour
@@ -128,7 +114,6 @@ public abstract class UITweener : MonoBehaviour
     float mDirection = 1f;
     float mDelayLeft;
 
-    public float tweenFactor { get { return mFactor; } set { mFactor = Mathf.Clamp01(value); Sample(mFactor, false); } }
 
     public void PlayForward() { Play(true); }
     public void PlayReverse() { Play(false); }
@@ -143,7 +128,6 @@ public abstract class UITweener : MonoBehaviour
         mFactor = mDirection < 0f ? 1f : 0f;
         Sample(mFactor, false);
     }
-    public void Toggle() { Play(mDirection < 0f); }
 
     void Update()
     {
@@ -191,5 +175,4 @@ public static class NGUITools
         }
         return go;
     }
-    public static void SetActive(GameObject go, bool state) { if (go != null) go.SetActive(state); }
 }

@@ -8,11 +8,8 @@ using System.Collections.Generic;
 
 namespace UnityEngine
 {
-    public enum WrapMode { Default = 0, Once = 1, Clamp = 1, Loop = 2, PingPong = 4, ClampForever = 8 }
+    public enum WrapMode { Default = 0, Once = 1, Loop = 2, PingPong = 4, ClampForever = 8 }
     public enum PlayMode { StopSameLayer = 0, StopAll = 4 }
-    public enum QueueMode { CompleteOthers = 0, PlayNow = 2 }
-    public enum AnimationBlendMode { Blend = 0, Additive = 1 }
-    public enum AnimationCullingType { AlwaysAnimate, BasedOnRenderers, BasedOnClipBounds, BasedOnUserBounds }
 
     public sealed class AnimationEvent
     {
@@ -31,15 +28,11 @@ namespace UnityEngine
         static readonly Dictionary<string, AnimationClip> s_Library = new Dictionary<string, AnimationClip>();
         internal readonly List<AnimationEvent> m_Events = new List<AnimationEvent>();
         public float length = 1f;
-        public float frameRate = 30f;
         public WrapMode wrapMode = WrapMode.Default;
-        public bool legacy = true;
 
-        public AnimationClip() { }
         public AnimationClip(string name, float length) { this.name = name; this.length = length; }
 
         public void AddEvent(AnimationEvent e) { m_Events.Add(e); m_Events.Sort((a, b) => a.time.CompareTo(b.time)); }
-        public AnimationEvent[] events { get { return m_Events.ToArray(); } set { m_Events.Clear(); foreach (AnimationEvent e in value) AddEvent(e); } }
 
         /// <summary>The host's clips by name, used by any Animation that is asked for a clip it doesn't hold.</summary>
         public static void Register(AnimationClip clip) { s_Library[clip.name] = clip; }
@@ -60,16 +53,10 @@ namespace UnityEngine
         public AnimationClip clip;
         public float speed = 1f;
         public float time;
-        public float weight = 1f;
         public int layer;
         public bool enabled;
         public WrapMode wrapMode;
-        public AnimationBlendMode blendMode;
         public float length { get { return clip.length; } }
-        public float normalizedTime { get { return clip.length > 0f ? time / clip.length : 0f; } set { time = value * clip.length; } }
-        public float normalizedSpeed { get { return clip.length > 0f ? speed / clip.length : 0f; } set { speed = value * clip.length; } }
-        public void AddMixingTransform(Transform mix) { }
-        public void AddMixingTransform(Transform mix, bool recursive) { }
         internal WrapMode Wrap { get { WrapMode w = wrapMode != WrapMode.Default ? wrapMode : m_Owner.wrapMode != WrapMode.Default ? m_Owner.wrapMode : clip.wrapMode; return w == WrapMode.Default ? WrapMode.Once : w; } }
     }
 
@@ -77,9 +64,6 @@ namespace UnityEngine
     {
         readonly List<AnimationState> m_States = new List<AnimationState>();
         public AnimationClip clip;
-        public bool playAutomatically = true;
-        public bool animatePhysics;
-        public AnimationCullingType cullingType;
         public WrapMode wrapMode = WrapMode.Default;
 
         static Animation() { EngineLoop.AnimationStep += StepAll; }
@@ -99,10 +83,7 @@ namespace UnityEngine
             s.clip = c;
             if (clip == null) clip = c;
         }
-        public void RemoveClip(string name) { m_States.RemoveAll(s => s.name == name); }
-        public void RemoveClip(AnimationClip c) { m_States.RemoveAll(s => s.clip == c); }
         public int GetClipCount() { return m_States.Count; }
-        public AnimationClip GetClip(string name) { AnimationState s = Find(name); return s != null ? s.clip : null; }
 
         AnimationState Find(string name) { foreach (AnimationState s in m_States) if (s.name == name) return s; return null; }
 
@@ -121,7 +102,6 @@ namespace UnityEngine
         public bool IsPlaying(string name) { AnimationState s = Find(name); return s != null && s.m_Playing; }
 
         public bool Play() { return clip != null && Play(clip.name); }
-        public bool Play(PlayMode mode) { return Play(); }
         public bool Play(string name) { return Play(name, PlayMode.StopSameLayer); }
         public bool Play(string name, PlayMode mode)
         {
@@ -133,21 +113,7 @@ namespace UnityEngine
             return true;
         }
         public void CrossFade(string name) { Play(name); }
-        public void CrossFade(string name, float fadeLength) { Play(name); }
-        public void CrossFade(string name, float fadeLength, PlayMode mode) { Play(name, mode); }
-        public void Blend(string name) { AnimationState s = State(name); if (!s.m_Playing) { s.time = 0f; s.m_Fired = -1f; } s.m_Playing = s.enabled = true; }
-        public void Blend(string name, float weight) { Blend(name); }
-        public void Blend(string name, float weight, float fade) { Blend(name); }
-        public AnimationState PlayQueued(string name) { return PlayQueued(name, QueueMode.CompleteOthers); }
-        public AnimationState PlayQueued(string name, QueueMode mode) { Play(name); return State(name); }
-        public AnimationState CrossFadeQueued(string name) { Play(name); return State(name); }
-        public AnimationState CrossFadeQueued(string name, float fade) { Play(name); return State(name); }
-        public AnimationState CrossFadeQueued(string name, float fade, QueueMode mode) { Play(name); return State(name); }
         public void Stop() { foreach (AnimationState s in m_States) { Halt(s); s.time = 0f; } }
-        public void Stop(string name) { AnimationState s = Find(name); if (s != null) { Halt(s); s.time = 0f; } }
-        public void Rewind() { foreach (AnimationState s in m_States) { s.time = 0f; s.m_Fired = -1f; } }
-        public void Rewind(string name) { AnimationState s = Find(name); if (s != null) { s.time = 0f; s.m_Fired = -1f; } }
-        public void Sample() { }
         static void Halt(AnimationState s) { s.m_Playing = s.enabled = false; }
 
         static void StepAll()

@@ -7,19 +7,14 @@ namespace UnityEngine
     {
         float m_Length = 1f;
         public float length { get { return m_Length; } }
-        public int samples { get { return (int)(m_Length * frequency); } }
-        public int frequency { get { return 44100; } }
-        public int channels { get { return 1; } }
         public static AudioClip Create(string name, float length) { return new AudioClip { name = name, m_Length = length }; }
     }
 
     public static class AudioListener
     {
         public static float volume = 1f;
-        public static bool pause;
     }
 
-    public enum AudioRolloffMode { Logarithmic, Linear, Custom }
 
     public class AudioSource : Behaviour
     {
@@ -28,12 +23,7 @@ namespace UnityEngine
         public float pitch = 1f;
         public bool loop;
         public bool mute;
-        public bool playOnAwake = true;
         public bool ignoreListenerVolume;
-        public bool ignoreListenerPause;
-        public int priority = 128;
-        public float minDistance = 1f, maxDistance = 500f, panLevel = 1f, spread;
-        public AudioRolloffMode rolloffMode;
         bool m_Playing, m_Paused;
         float m_Start;
 
@@ -52,11 +42,6 @@ namespace UnityEngine
                 return loop || Time.time - m_Start < clip.length / Mathf.Max(Mathf.Abs(pitch), 0.01f);
             }
         }
-        public float time
-        {
-            get { return m_Playing && clip != null ? (loop ? Mathf.Repeat(Time.time - m_Start, clip.length) : Mathf.Min(Time.time - m_Start, clip.length)) : 0f; }
-            set { m_Start = Time.time - value; }
-        }
 
         public void Play()
         {
@@ -64,20 +49,8 @@ namespace UnityEngine
             m_Playing = true; m_Paused = false; m_Start = Time.time;
             if (Audible) Speak((loop ? "music: " : "sound: ") + clip.name);
         }
-        public void Play(ulong delay) { Play(); }
-        public void PlayDelayed(float delay) { Play(); }
         public void Stop() { m_Playing = false; m_Paused = false; }
         public void Pause() { if (m_Playing) m_Paused = true; }
         public void UnPause() { m_Paused = false; }
-        public void PlayOneShot(AudioClip c) { PlayOneShot(c, 1f); }
-        public void PlayOneShot(AudioClip c, float volumeScale)
-        {
-            if (c != null && Audible && volumeScale > 0f) Speak("sound: " + c.name);
-        }
-        public static void PlayClipAtPoint(AudioClip c, Vector3 position) { PlayClipAtPoint(c, position, 1f); }
-        public static void PlayClipAtPoint(AudioClip c, Vector3 position, float volume)
-        {
-            if (c != null && volume > 0f && AudioListener.volume > 0f) Speak("sound: " + c.name);
-        }
     }
 }

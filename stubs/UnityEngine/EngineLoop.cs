@@ -87,15 +87,6 @@ namespace UnityEngine
             if (asset) s_Objects.Remove(go); else s_Objects.Add(go);
         }
 
-        internal static Type FindType(string name)
-        {
-            foreach (Assembly a in AppDomain.CurrentDomain.GetAssemblies())
-            {
-                Type t = a.GetType(name);
-                if (t != null) return t;
-            }
-            return null;
-        }
 
         // ---- life cycle -------------------------------------------------------------------------
 
@@ -310,10 +301,6 @@ namespace UnityEngine
             s_Invokes.RemoveAll(e => e.Target == (object)target && (method == null || e.Method == method));
         }
 
-        internal static bool IsInvoking(MonoBehaviour target, string method)
-        {
-            return s_Invokes.Exists(e => e.Target == (object)target && (method == null || e.Method == method));
-        }
 
         static void RunInvokes()
         {
@@ -430,6 +417,5 @@ namespace UnityEngine
     public class AsyncOperation : YieldInstruction
     {
         public bool isDone { get { return true; } }
-        public float progress { get { return 1f; } }
     }
 }

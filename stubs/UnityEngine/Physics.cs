@@ -7,17 +7,13 @@ using System.Collections.Generic;
 namespace UnityEngine
 {
     [Flags]
-    public enum CollisionFlags { None = 0, Sides = 1, Above = 2, Below = 4, CollidedSides = 1, CollidedAbove = 2, CollidedBelow = 4 }
-    public enum ForceMode { Force = 0, Impulse = 1, VelocityChange = 2, Acceleration = 5 }
-    public enum RigidbodyConstraints { None = 0, FreezePositionX = 2, FreezePositionY = 4, FreezePositionZ = 8, FreezeRotation = 112, FreezeAll = 126 }
-    public enum RigidbodyInterpolation { None, Interpolate, Extrapolate }
-    public enum CollisionDetectionMode { Discrete, Continuous, ContinuousDynamic }
+    public enum CollisionFlags { None = 0, Sides = 1, Above = 2, Below = 4, CollidedBelow = 4 }
+    public enum ForceMode { Force = 0, Impulse = 1, Acceleration = 5 }
 
     public class Collider : Component
     {
         public bool enabled = true;
         public bool isTrigger;
-        public PhysicMaterial material;
         public Rigidbody attachedRigidbody { get { return GetComponentInParent<Rigidbody>(); } }
         /// <summary>The world-space box the stand-in uses for this collider.</summary>
         public virtual Bounds bounds { get { return new Bounds(transform.position, transform.lossyScale); } }
@@ -34,7 +30,6 @@ namespace UnityEngine
             return new Bounds(c, e * 2f);
         }
         public Vector3 ClosestPointOnBounds(Vector3 p) { Bounds b = bounds; return Vector3.Max(b.min, Vector3.Min(b.max, p)); }
-        public bool Raycast(Ray ray, out RaycastHit hit, float distance) { return PhysicsWorld.RayBox(this, ray, distance, out hit); }
     }
 
     public class BoxCollider : Collider
@@ -67,35 +62,19 @@ namespace UnityEngine
         }
     }
 
-    public class MeshCollider : Collider
-    {
-        public Mesh sharedMesh;
-        public bool convex;
-        public override Bounds bounds { get { return BoxBounds(transform, Vector3.zero, Vector3.one); } }
-    }
 
-    public class PhysicMaterial : Object { public float bounciness, dynamicFriction, staticFriction; }
 
     public class CharacterController : Collider
     {
         public Vector3 center = Vector3.zero;
         public float radius = 0.5f;
         public float height = 2f;
-        public float slopeLimit = 45f;
         public float stepOffset = 0.3f;
-        public bool detectCollisions = true;
         CollisionFlags m_Flags;
         Vector3 m_Velocity;
 
-        public bool isGrounded { get { return (m_Flags & CollisionFlags.Below) != 0; } }
-        public CollisionFlags collisionFlags { get { return m_Flags; } }
-        public Vector3 velocity { get { return m_Velocity; } }
         public override Bounds bounds { get { return BoxBounds(transform, center, new Vector3(radius * 2f, Mathf.Max(height, radius * 2f), radius * 2f)); } }
 
-        public CollisionFlags SimpleMove(Vector3 speed)
-        {
-            return Move((speed + Physics.gravity) * Time.deltaTime);
-        }
 
         public CollisionFlags Move(Vector3 motion)
         {
@@ -175,11 +154,9 @@ namespace UnityEngine
         {
             m_Controller = ctl; m_Collider = col; this.point = point; this.normal = normal; moveDirection = dir; moveLength = len;
         }
-        public CharacterController controller { get { return m_Controller; } }
         public Collider collider { get { return m_Collider; } }
         public GameObject gameObject { get { return m_Collider.gameObject; } }
         public Transform transform { get { return m_Collider.transform; } }
-        public Rigidbody rigidbody { get { return m_Collider.attachedRigidbody; } }
         public Vector3 point { get; private set; }
         public Vector3 normal { get; private set; }
         public Vector3 moveDirection { get; private set; }
@@ -189,19 +166,10 @@ namespace UnityEngine
     public class Rigidbody : Component
     {
         public Vector3 velocity;
-        public Vector3 angularVelocity;
         public float mass = 1f;
         public float drag;
-        public float angularDrag = 0.05f;
         public bool useGravity = true;
         public bool isKinematic;
-        public bool freezeRotation;
-        public bool detectCollisions = true;
-        public RigidbodyConstraints constraints;
-        public RigidbodyInterpolation interpolation;
-        public CollisionDetectionMode collisionDetectionMode;
-        public Vector3 position { get { return transform.position; } set { transform.position = value; } }
-        public Quaternion rotation { get { return transform.rotation; } set { transform.rotation = value; } }
 
         public void AddForce(Vector3 force) { AddForce(force, ForceMode.Force); }
         public void AddForce(Vector3 force, ForceMode mode)
@@ -216,24 +184,8 @@ namespace UnityEngine
                 default: velocity += force; break;
             }
         }
-        public void AddForce(float x, float y, float z) { AddForce(new Vector3(x, y, z)); }
-        public void AddRelativeForce(Vector3 force) { AddForce(transform.TransformDirection(force)); }
-        public void AddTorque(Vector3 torque) { if (!isKinematic) angularVelocity += torque / mass * Time.fixedDeltaTime; }
-        public void AddTorque(Vector3 torque, ForceMode mode) { AddTorque(torque); }
-        public void MovePosition(Vector3 p) { transform.position = p; }
-        public void MoveRotation(Quaternion r) { transform.rotation = r; }
-        public void Sleep() { velocity = Vector3.zero; angularVelocity = Vector3.zero; }
-        public void WakeUp() { }
-        public bool IsSleeping() { return velocity == Vector3.zero; }
     }
 
-    public struct ContactPoint
-    {
-        public Vector3 point;
-        public Vector3 normal;
-        public Collider thisCollider;
-        public Collider otherCollider;
-    }
 
     public class Collision
     {
@@ -241,18 +193,7 @@ namespace UnityEngine
         internal Collider m_Self;
         internal Vector3 m_RelativeVelocity;
         public Collider collider { get { return m_Collider; } }
-        public GameObject gameObject { get { return m_Collider.gameObject; } }
         public Transform transform { get { return m_Collider.transform; } }
-        public Rigidbody rigidbody { get { return m_Collider.attachedRigidbody; } }
-        public Vector3 relativeVelocity { get { return m_RelativeVelocity; } }
-        public ContactPoint[] contacts
-        {
-            get
-            {
-                Vector3 p = m_Collider.ClosestPointOnBounds(m_Self.bounds.center);
-                return new ContactPoint[] { new ContactPoint { point = p, normal = (m_Self.bounds.center - p).normalized, thisCollider = m_Self, otherCollider = m_Collider } };
-            }
-        }
     }
 
     public struct RaycastHit
@@ -262,31 +203,17 @@ namespace UnityEngine
         public Vector3 normal;
         public float distance;
         public Collider collider { get { return m_Collider; } }
-        public Transform transform { get { return m_Collider != null ? m_Collider.transform : null; } }
-        public Rigidbody rigidbody { get { return m_Collider != null ? m_Collider.attachedRigidbody : null; } }
     }
 
-    public struct LayerMask
-    {
-        public int value;
-        public static implicit operator int(LayerMask m) { return m.value; }
-        public static implicit operator LayerMask(int v) { return new LayerMask { value = v }; }
-        public static int NameToLayer(string name) { return PhysicsWorld.LayerByName(name); }
-        public static string LayerToName(int layer) { return PhysicsWorld.LayerName(layer); }
-    }
 
     public static class Physics
     {
         public const int DefaultRaycastLayers = -5;
-        public const int AllLayers = -1;
         public static Vector3 gravity = new Vector3(0f, -9.81f, 0f);
 
         public static void IgnoreCollision(Collider a, Collider b) { IgnoreCollision(a, b, true); }
         public static void IgnoreCollision(Collider a, Collider b, bool ignore) { PhysicsWorld.Ignore(a, b, ignore); }
-        public static void IgnoreLayerCollision(int a, int b) { IgnoreLayerCollision(a, b, true); }
-        public static void IgnoreLayerCollision(int a, int b, bool ignore) { PhysicsWorld.IgnoreLayers(a, b, ignore); }
 
-        public static bool Raycast(Ray ray, out RaycastHit hit) { return Raycast(ray, out hit, Mathf.Infinity, DefaultRaycastLayers); }
         public static bool Raycast(Ray ray, out RaycastHit hit, float distance) { return Raycast(ray, out hit, distance, DefaultRaycastLayers); }
         public static bool Raycast(Ray ray, out RaycastHit hit, float distance, int layerMask)
         {
@@ -294,39 +221,20 @@ namespace UnityEngine
             hit = all.Length > 0 ? all[0] : default(RaycastHit);
             return all.Length > 0;
         }
-        public static bool Raycast(Ray ray, float distance) { RaycastHit h; return Raycast(ray, out h, distance, DefaultRaycastLayers); }
-        public static bool Raycast(Vector3 origin, Vector3 direction) { RaycastHit h; return Raycast(new Ray(origin, direction), out h, Mathf.Infinity, DefaultRaycastLayers); }
-        public static bool Raycast(Vector3 origin, Vector3 direction, float distance) { RaycastHit h; return Raycast(new Ray(origin, direction), out h, distance, DefaultRaycastLayers); }
-        public static bool Raycast(Vector3 origin, Vector3 direction, float distance, int layerMask) { RaycastHit h; return Raycast(new Ray(origin, direction), out h, distance, layerMask); }
-        public static bool Raycast(Vector3 origin, Vector3 direction, out RaycastHit hit) { return Raycast(new Ray(origin, direction), out hit, Mathf.Infinity, DefaultRaycastLayers); }
-        public static bool Raycast(Vector3 origin, Vector3 direction, out RaycastHit hit, float distance) { return Raycast(new Ray(origin, direction), out hit, distance, DefaultRaycastLayers); }
-        public static bool Raycast(Vector3 origin, Vector3 direction, out RaycastHit hit, float distance, int layerMask) { return Raycast(new Ray(origin, direction), out hit, distance, layerMask); }
-        public static RaycastHit[] RaycastAll(Ray ray) { return PhysicsWorld.RayAll(ray, Mathf.Infinity, DefaultRaycastLayers); }
         public static RaycastHit[] RaycastAll(Ray ray, float distance) { return PhysicsWorld.RayAll(ray, distance, DefaultRaycastLayers); }
-        public static RaycastHit[] RaycastAll(Ray ray, float distance, int layerMask) { return PhysicsWorld.RayAll(ray, distance, layerMask); }
-        public static RaycastHit[] RaycastAll(Vector3 origin, Vector3 direction, float distance) { return PhysicsWorld.RayAll(new Ray(origin, direction), distance, DefaultRaycastLayers); }
-        public static Collider[] OverlapSphere(Vector3 position, float radius)
-        {
-            Bounds q = new Bounds(position, Vector3.one * radius * 2f);
-            List<Collider> r = new List<Collider>();
-            foreach (Collider c in PhysicsWorld.Live()) if (PhysicsWorld.Overlap(q, c.bounds)) r.Add(c);
-            return r.ToArray();
-        }
     }
 
     /// <summary>The stand-in's collision bookkeeping: live colliders, ignored pairs, trigger and contact states.</summary>
     internal static class PhysicsWorld
     {
         static readonly HashSet<long> s_Ignored = new HashSet<long>();
-        static readonly HashSet<long> s_IgnoredLayers = new HashSet<long>();
         static HashSet<long> s_Touching = new HashSet<long>();
         static readonly Dictionary<long, KeyValuePair<Collider, Collider>> s_Pairs = new Dictionary<long, KeyValuePair<Collider, Collider>>();
-        static readonly Dictionary<string, int> s_LayerNames = new Dictionary<string, int> { { "Default", 0 }, { "TransparentFX", 1 }, { "Ignore Raycast", 2 }, { "Water", 4 }, { "UI", 5 } };
 
         static PhysicsWorld()
         {
             EngineLoop.PhysicsStep += Step;
-            EngineLoop.ResetHooks += () => { s_Ignored.Clear(); s_IgnoredLayers.Clear(); s_Touching.Clear(); s_Pairs.Clear(); };
+            EngineLoop.ResetHooks += () => { s_Ignored.Clear(); s_Touching.Clear(); s_Pairs.Clear(); };
         }
         internal static void Init() { }
 
@@ -336,20 +244,10 @@ namespace UnityEngine
             return x < y ? ((long)x << 32) | (uint)y : ((long)y << 32) | (uint)x;
         }
         internal static void Ignore(Collider a, Collider b, bool ignore) { if (ignore) s_Ignored.Add(Key(a, b)); else s_Ignored.Remove(Key(a, b)); }
-        internal static void IgnoreLayers(int a, int b, bool ignore)
-        {
-            long k = a < b ? ((long)a << 32) | (uint)b : ((long)b << 32) | (uint)a;
-            if (ignore) s_IgnoredLayers.Add(k); else s_IgnoredLayers.Remove(k);
-        }
         static bool Ignored(Collider a, Collider b)
         {
-            int la = a.gameObject.layer, lb = b.gameObject.layer;
-            long lk = la < lb ? ((long)la << 32) | (uint)lb : ((long)lb << 32) | (uint)la;
-            return s_Ignored.Contains(Key(a, b)) || s_IgnoredLayers.Contains(lk);
+            return s_Ignored.Contains(Key(a, b));
         }
-        internal static int LayerByName(string name) { int l; return s_LayerNames.TryGetValue(name, out l) ? l : -1; }
-        internal static string LayerName(int layer) { foreach (var p in s_LayerNames) if (p.Value == layer) return p.Key; return ""; }
-        public static void NameLayer(string name, int layer) { s_LayerNames[name] = layer; }
 
         internal static List<Collider> Live()
         {

@@ -41,20 +41,17 @@ namespace UnityEngine
         public static void SetInt(string key, int value) { Put(key, value); }
         public static void SetFloat(string key, float value) { Put(key, value); }
         public static void SetString(string key, string value) { Put(key, value); }
-        public static int GetInt(string key) { return GetInt(key, 0); }
         public static int GetInt(string key, int defaultValue)
         {
             JsonElement e;
             if (!Values.TryGetValue(key, out e) || e.ValueKind != JsonValueKind.Number) return defaultValue;
             int i; return e.TryGetInt32(out i) ? i : (int)e.GetDouble();
         }
-        public static float GetFloat(string key) { return GetFloat(key, 0f); }
         public static float GetFloat(string key, float defaultValue)
         {
             JsonElement e;
             return Values.TryGetValue(key, out e) && e.ValueKind == JsonValueKind.Number ? (float)e.GetDouble() : defaultValue;
         }
-        public static string GetString(string key) { return GetString(key, ""); }
         public static string GetString(string key, string defaultValue)
         {
             JsonElement e;
@@ -68,10 +65,8 @@ namespace UnityEngine
     public class TextAsset : Object
     {
         string m_Text;
-        public TextAsset() { }
         public TextAsset(string text) { m_Text = text; }
         public string text { get { return m_Text; } }
-        public byte[] bytes { get { return System.Text.Encoding.UTF8.GetBytes(m_Text ?? ""); } }
     }
 
     public static class Resources
@@ -81,10 +76,8 @@ namespace UnityEngine
 
         /// <summary>The host registers its assets (prefabs, clips) by path.</summary>
         public static void Register(string path, Object asset) { s_Assets[path] = asset; }
-        public static bool IsRegistered(string path) { return s_Assets.ContainsKey(path); }
 
         public static Object Load(string path) { return Load(path, null); }
-        public static T Load<T>(string path) where T : Object { return (T)Load(path, typeof(T)); }
         public static Object Load(string path, Type type)
         {
             Object a;
@@ -139,12 +132,9 @@ namespace UnityEngine
             }
             catch (Exception e) { m_Error = e.GetBaseException().Message; }
         }
-        public string url { get { return m_Url; } }
         public bool isDone { get { return true; } }
-        public float progress { get { return 1f; } }
         public string error { get { return m_Error; } }
         public string text { get { return m_Text; } }
-        public byte[] bytes { get { return System.Text.Encoding.UTF8.GetBytes(m_Text); } }
         public void Dispose() { }
     }
 }
