@@ -1,4 +1,4 @@
-// Stand-in for Unity's rendering types (Renderer, Material, Texture, Mesh, Camera, ParticleSystem, Light,
+// Stand-in for Unity's rendering types (Renderer, Material, Texture, Mesh, Camera, ParticleSystem,
 // RenderSettings, GUI): no pixels; they keep their state, cameras project points with real math, and a
 // renderer in front of the main camera becomes visible (OnBecameVisible / OnBecameInvisible).
 using System;
@@ -184,16 +184,7 @@ namespace UnityEngine
     }
 
 
-    public class ParticleSystem : Component
-    {
-        bool m_Playing;
-        float m_Started;
-        public void Play(bool withChildren)
-        {
-            m_Playing = true; m_Started = Time.time;
-            if (withChildren) foreach (ParticleSystem p in GetComponentsInChildren<ParticleSystem>(true)) if (p != this) p.Play(false);
-        }
-    }
+    public class ParticleSystem : Component { }
 
     public static class GUI
     {
