@@ -53,32 +53,34 @@ namespace Host
             EngineLoop.Frames(n);
         }
 
-        /// <summary>Presses a button: calls the handler on the active component of that type, as NGUI does.</summary>
-        public static bool Click(string typeDotMethod, int? arg = null)
+        /// <summary>Presses a button, as NGUI does: a button of the scene (on <paramref name="on"/>, when named) that calls
+        /// this handler, while its object is active in the hierarchy. Refused when no such button is on screen.</summary>
+        public static bool Click(string typeDotMethod, int? arg = null, string on = null)
         {
             int dot = typeDotMethod.LastIndexOf('.');
             if (dot <= 0) { Say("click: give Type.Method"); return false; }
             string typeName = typeDotMethod.Substring(0, dot), method = typeDotMethod.Substring(dot + 1);
             Type type = FindGameType(typeName);
             if (type == null) { Say("click: no type " + typeName); return false; }
-            Component target = null, any = null;
+            SceneButton pressed = null, any = null;
             foreach (GameObject g in EngineLoop.AllSceneObjects)
-                foreach (Component c in g.GetComponents(type))
+                foreach (SceneButton b in g.GetComponents<SceneButton>())
                 {
-                    if (any == null) any = c;
-                    if (target == null && g.activeInHierarchy && (!(c is Behaviour) || ((Behaviour)c).enabled)) target = c;
+                    if (b.Handler != method || !type.IsInstanceOfType(b.Target) || (on != null && g.name != on)) continue;
+                    if (any == null) any = b;
+                    if (pressed == null && g.activeInHierarchy && b.Target.enabled) pressed = b;
                 }
-            if (target == null)
+            if (pressed == null)
             {
-                Say(any == null ? "click: no " + typeName + " in the scene" : "click refused: " + typeName + " is not on screen");
+                Say(any == null ? "click refused: no button calls " + typeDotMethod : "click refused: " + typeDotMethod + " is not on screen");
                 return false;
             }
-            MethodInfo m = FindHandler(type, method, arg.HasValue);
+            MethodInfo m = FindHandler(pressed.Target.GetType(), method, arg.HasValue);
             if (m == null) { Say("click: " + typeName + " has no " + method); return false; }
             try
             {
-                object r = m.Invoke(target, arg.HasValue ? new object[] { arg.Value } : null);
-                if (r is System.Collections.IEnumerator) ((MonoBehaviour)target).StartCoroutine((System.Collections.IEnumerator)r);
+                object r = m.Invoke(pressed.Target, arg.HasValue ? new object[] { arg.Value } : null);
+                if (r is System.Collections.IEnumerator) pressed.Target.StartCoroutine((System.Collections.IEnumerator)r);
             }
             catch (TargetInvocationException e) { EngineLoop.ReportException(e.InnerException); }
             EngineLoop.Frame();
@@ -142,9 +144,11 @@ namespace Host
             EngineLoop.Frames(frames.Count);
         }
 
-        /// <summary>A native plug-in's message to a scene object, as UnitySendMessage delivers it.</summary>
+        /// <summary>A native plug-in's message to a scene object, as UnitySendMessage delivers it. Purchase results
+        /// come from the billing plug-in alone.</summary>
         public static bool Send(string objectName, string method, string text)
         {
+            if (objectName == AndroidJavaObject.BillingReceiver) { Say("send refused: only the billing plug-in answers " + objectName); return false; }
             foreach (GameObject g in EngineLoop.AllSceneObjects)
             {
                 if (g.name != objectName) continue;

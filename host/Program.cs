@@ -8,7 +8,7 @@ namespace Host
     public static class Program
     {
         const string Help =
-            "frames N | wait S | click Type.Method [int] | key NAME | swipe left|right|up|down | send OBJECT METHOD [TEXT] | show | quit";
+            "frames N | wait S | click Type.Method [int] [OBJECT] | key NAME | swipe left|right|up|down | send OBJECT METHOD [TEXT] | show | quit";
 
         public static int Main(string[] args)
         {
@@ -31,7 +31,11 @@ namespace Host
             {
                 case "frames": GameHost.Frames(int.Parse(w[1])); break;
                 case "wait": GameHost.Wait(float.Parse(w[1], CultureInfo.InvariantCulture)); break;
-                case "click": GameHost.Click(w[1], w.Length > 2 ? int.Parse(w[2]) : (int?)null); break;
+                case "click":
+                    int n = 0;
+                    bool withArg = w.Length > 2 && int.TryParse(w[2], out n);
+                    GameHost.Click(w[1], withArg ? n : (int?)null, w.Length > (withArg ? 3 : 2) ? w[w.Length - 1] : null);
+                    break;
                 case "key": GameHost.Key(w[1]); break;
                 case "swipe": GameHost.Swipe(w[1]); break;
                 case "send":

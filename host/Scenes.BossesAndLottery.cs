@@ -97,6 +97,12 @@ namespace Host
             q.GetAwardTxt = new[] { Child(finish, "Candy").AddComponent<UILabel>() };
             q.FinishIntroduce = Child(finish, "Introduce").AddComponent<UILabel>();
             q.TotalCoinTxt = Child(finish, "TotalCoin").AddComponent<UILabel>();
+            // Its popups: no chance left, more chances for a gem, leave the round, the box opened for five right answers.
+            q.HaveNoChanceObj = Hidden(q.gameObject, "HaveNoChance", "今日答题次数已用完");
+            q.MoreAnswerChanceObj = Hidden(q.gameObject, "MoreAnswerChance", "花费棒棒糖再答一次？");
+            q.ExitObj = Hidden(q.gameObject, "Exit", "确定要退出答题吗？");
+            q.ItemBoxAnim = Hidden(q.gameObject, "ItemBoxAnim", null);
+            q.RandomItemObj = Hidden(q.ItemBoxAnim, "RandomItem", null);
 
             // The magic box on the pre-run panel: its price in gold and gems, and the active box's effect.
             GameObject box = Child(Panel("ItemBeginPanel"), "MagicBox");

@@ -66,7 +66,14 @@ namespace Host
             p.RedeemNetFailedPanel = Popup(pop, "RedeemNetFailedPanel", "网络异常，兑换失败");
             p.ConnectionFailed = Popup(pop, "ConnectionFailed", "网络连接失败");
             p.HaveNewVersionTipPanel = Popup(pop, "HaveNewVersionTipPanel", "发现新版本");
-            p.pop_UnlockSuccess = Popup(pop, "pop_UnlockSuccess", null);
+            p.pop_UnlockSuccess = Popup(pop, "pop_UnlockSuccess", "解锁成功");
+            p.text_UnlockSucRoleName = Label(p.pop_UnlockSuccess, "RoleName");
+            p.UnlockSucRoleIcon = Row(p.pop_UnlockSuccess, "RoleIcon", 7);
+            // The shop's package tab: the month card (or its "bought" mark) and the big package.
+            GameObject packages = ((PowerupsPanelLogic)Placed(typeof(PowerupsPanelLogic))).OptionItems[(int)OptionItem.Package];
+            p.monthPackageBtn = Child(packages, "MonthPackageBtn");
+            p.hasbuyMonthPackage = Popup(packages, "HasBuyMonthPackage", "已购买月卡");
+            p.OverValueBtn = Child(packages, "OverValueBtn");
             p.AllPackageParObj = new[] { p.FreePackage, p.SpecialOfferPackage, p.OverValuePackage, p.SuperPackage, p.MonthPackage,
                 p.MonthPackageToday, p.SuccessBuyPackage, p.FailureBuyPackage, p.MaxLevelPackage, p.IconFaceMainPackage, p.NewPlayerPackage, p.NeedMoreCoinCandy };
 

@@ -78,6 +78,7 @@ namespace Host
                 foreach (Type t in GameTypes())
                     if (IsSingleton(t) && !s_Placed.ContainsKey(t)) Place(t, Root(t.Name));
                 for (int i = 0; i < s_Roots.Count; i++) Placeholders.Fill(s_Roots[i]);
+                BuildButtons();
             }
             // The panels wake after the singletons they call, and the game's start (LocalInfoLogic.Main: the managers'
             // Init, the saved data, the title panel) runs once every other script has started.

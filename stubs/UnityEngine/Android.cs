@@ -9,7 +9,10 @@ namespace UnityEngine
         static bool s_PayNext;
         string m_Init, m_Receiver, m_Method;
 
-        static AndroidJavaObject() { EngineLoop.ResetHooks += () => s_PayNext = false; }
+        static AndroidJavaObject() { EngineLoop.ResetHooks += () => { s_PayNext = false; BillingReceiver = null; }; }
+
+        /// <summary>The object that the billing plug-in answers, as the pay channel's Init call named it.</summary>
+        public static string BillingReceiver { get; private set; }
 
         public AndroidJavaObject(string className, params object[] args) { }
 
@@ -24,6 +27,7 @@ namespace UnityEngine
                 m_Init = methodName;
                 m_Receiver = (string)args[args.Length - 2];
                 m_Method = (string)args[args.Length - 1];
+                BillingReceiver = m_Receiver;
             }
             else if (methodName.StartsWith("Billing"))
             {

@@ -31,6 +31,12 @@ namespace Game.Tests
             Assert.True(CameraFocus.GameStartTruly);
         }
 
+        // Runs on until the camera has caught up with the hero and the HUD's item buttons show.
+        void UntilTheItemButtonsShow()
+        {
+            for (int i = 0; i < 20 && !MainPanelLogic.m_pIns.IPItemBtnObj[0].activeInHierarchy; i++) RunOn(0.2f);
+        }
+
         // Runs on as a player does; the hero must still be running.
         new void RunOn(float seconds)
         {
@@ -168,6 +174,7 @@ namespace Game.Tests
             ToCharacterPanel(0);
             ItemClassManager.m_pIns.GetItem(ItemType.IPShield, 1);
             StartRun();
+            UntilTheItemButtonsShow();
             Run("click MainPanelLogic.Invoke_UseIPShield");
             Assert.Equal("0", MainPanelLogic.m_pIns.MainSurplusNumber[1].text);
             Assert.Equal(0, LocalInfoLogic.m_pIns.GetInt("IPShieldCount", -1));
@@ -189,6 +196,9 @@ namespace Game.Tests
             ToCharacterPanel(0);
             ItemClassManager.m_pIns.GetItem(ItemType.IPDash, 1);
             StartRun();
+            Assert.False(GameHost.Click("MainPanelLogic.Invoke_UseIPDash"));
+            Assert.Contains("click refused: MainPanelLogic.Invoke_UseIPDash is not on screen", Output);
+            UntilTheItemButtonsShow();
             Run("click MainPanelLogic.Invoke_UseIPDash");
             Assert.True(RoleControl.m_pIns.m_bDash);
             Assert.Equal("Dash", Label("MainPanel/Progress/Dash/Name"));
@@ -204,6 +214,8 @@ namespace Game.Tests
         {
             ToCharacterPanel(0, 2);
             StartRun();
+            UntilTheItemButtonsShow();
+            Assert.False(GameHost.Click("MainPanelLogic.Invoke_BuyIPShield"));
             Run("click MainPanelLogic.Invoke_UseIPShield");
             Assert.True(GameUIController.m_pIns.m_PauseGame);
             Assert.True(MainPanelLogic.m_pIns.IPShieldBuyDialog.activeSelf);
@@ -215,9 +227,11 @@ namespace Game.Tests
             Assert.True(RoleRunLogic.m_pIns.BeInShield);
             Assert.Equal(0, ItemClassManager.m_pIns.GetItemSurplusNumber(ItemType.IPShield));
 
-            // No candy left: the purchase goes to the billing plug-in, which answers unpaid.
-            Run("click MainPanelLogic.Invoke_BuyIPHealHP");
-            Assert.Equal(0, ItemClassManager.m_pIns.GetItemSurplusNumber(ItemType.IPHealHP));
+            // No candy left: once the day's dash is spent, the purchase goes to the billing plug-in, which answers unpaid.
+            Run("click MainPanelLogic.Invoke_UseIPDash");
+            RunOn(5.5f);
+            Run("click MainPanelLogic.Invoke_UseIPDash", "click MainPanelLogic.Invoke_BuyIPDash");
+            Assert.Equal(0, ItemClassManager.m_pIns.GetItemSurplusNumber(ItemType.IPDash));
             Assert.Contains("plug-in: BillingForWoStore", Output);
         }
     }

@@ -93,8 +93,8 @@ namespace Game.Tests
             {
                 Until(() => !asking.activeInHierarchy);  // the last answer shown, then the next question's title
                 Until(() => asking.activeInHierarchy);
-                foreach (QuesOptionsLogic o in QuestionPanelLogic.m_pIns.QuestionOption)
-                    if (o.thisOptionIsRight == (q != 4)) { o.Invoke_ChoiceOption(); break; }  // right but for the fourth
+                foreach (QuesOptionsLogic o in QuestionPanelLogic.m_pIns.QuestionOption)  // right but for the fourth
+                    if (o.thisOptionIsRight == (q != 4)) { Run("click QuesOptionsLogic.Invoke_ChoiceOption " + o.name); break; }
             }
             UnityEngine.Random.seed = 1;  // the box: 24 and 11 of 100, three of Sugar's chips
             Until(() => QuestionPanelLogic.m_pIns.CurQuestionState == QuestionState.FINISH);

@@ -227,6 +227,23 @@ namespace Game.Tests
         }
 
         [Fact]
+        public void ALockedHeroStartedWithIsBoughtInTheUnlockWindow()
+        {
+            Seed("GOLD:29000");
+            StartGame();
+            ToCharacterSelect();
+            Run("click CharacterPanelLogic.Invoke_NextPresentShowRole", "click CharacterPanelLogic.Invoke_StartGame");
+            Assert.Contains("label /UI Root/UnLockCharacterWin/Win/RoleName: 小头爸爸", Show());
+            Run("click UnLockCharacterWin.Invoke_BuyRole");
+            string shown = Show();
+            Assert.Contains("label /UI Root/PopPackageLogic/pop_UnlockSuccess/RoleName: 小头爸爸", shown);
+            Assert.True(PopPackageLogic.m_pIns.UnlockSucRoleIcon[1].activeInHierarchy);
+            Assert.DoesNotContain("UnLockCharacterWin/Win", shown);
+            Assert.Contains("label /Characters/CharacterDad/RoleModel/Equip: 已装备", shown);
+            Assert.Equal(0, Saved("GOLD"));
+        }
+
+        [Fact]
         public void AHeroIsUnlockedByItsChipsAndTheRightHeroIsEquipped()
         {
             Seed("FatherChip:50");

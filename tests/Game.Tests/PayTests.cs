@@ -17,10 +17,26 @@ namespace Game.Tests
 
         static int Saved(string key) { return LocalInfoLogic.m_pIns.GetInt(key, 0); }
 
+        // A player past the tutorial goes from the title, past today's login award, to character select.
+        void ToCharacterSelect(int frames = 30)
+        {
+            PlayerPrefs.SetInt("FirstStartGame", 1);
+            PlayerPrefs.SetInt("TutorialState", 0);
+            StartGame(frames);
+            Run("click InitPanelLogic.Invoke_CharacterPanel", "click DailyLogPanel.Invoke_GetTodayAward", "click DailyLogPanel.Invoke_LogAwardOK");
+        }
+
+        // Then to a tab of the shop on the power-ups panel.
+        void ToTheShop(string tab)
+        {
+            ToCharacterSelect();
+            Run("click CharacterPanelLogic.Invoke_Powerups", "click PowerupsPanelLogic." + tab);
+        }
+
         [Fact]
         public void APurchaseIsAnsweredUnpaidGrantsNothingAndShowsTheFailure()
         {
-            StartGame();
+            ToTheShop("Invoke_CoinCard");
             int gold = Saved("GOLD");
             Run("click PayManager.Invoke_BuyCoin1");
             Assert.Contains("plug-in: BillingForWoStore", Output);
@@ -29,16 +45,30 @@ namespace Game.Tests
             Assert.Equal(gold, Saved("GOLD"));
         }
 
+        // What only a paid answer grants has no button, and the billing plug-in's receiver takes no message from elsewhere.
+        [Fact]
+        public void NoButtonOrMessageGrantsWhatOnlyAPaidAnswerGrants()
+        {
+            StartGame();
+            foreach (string handler in new[] { "PopPackageLogic.Invoke_CloseMonthPackageToday", "PopPackageLogic.Invoke_GetNewPlayerPackage",
+                "PayManager.SuccessBuySuperPackage", "UpgradePanelLogic.UpgradeAllByOneClickSuccess" })
+                Assert.False(GameHost.Click(handler));
+            Assert.False(GameHost.Send("PGIAPManager", "SMSPurchaseResult", "SUCCESS;6"));
+            Assert.Equal(0, Saved("GOLD"));
+            Assert.Equal(0, Saved("GEM"));
+        }
+
         [Fact]
         public void OnlyTheTestsOwnPaidAnswerGrantsAPurchaseAndOnlyOnce()
         {
-            StartGame();
+            ToTheShop("Invoke_CoinCard");
+            int gold = Saved("GOLD");
             AndroidJavaObject.PayNextPurchase();
             Run("click PayManager.Invoke_BuyCoin1");
-            Assert.Equal(5000, Saved("GOLD"));
+            Assert.Equal(gold + 5000, Saved("GOLD"));
             Assert.Contains("SuccessIntroduce: 金币X5000", Show());
             Run("click PopPackageLogic.Invoke_CloseSuccessBuy", "click PayManager.Invoke_BuyCoin1");
-            Assert.Equal(5000, Saved("GOLD"));
+            Assert.Equal(gold + 5000, Saved("GOLD"));
             Assert.Contains("FailureBuyPackage: 购买失败", Show());
         }
 
@@ -49,41 +79,42 @@ namespace Game.Tests
         [InlineData(PAY_CHANNEL.PC_EGAME_OFFLINE)]
         public void EveryChannelReadsTheUnpaidAnswerAsACancel(PAY_CHANNEL channel)
         {
-            StartGame();
+            ToTheShop("Invoke_CoinCard");
+            int gold = Saved("GOLD");
             PGIAPManager.sharedInstance.payChannel = channel;
             PGIAPManager.sharedInstance.InitSMSPayChannel();
             if (PGIAPManager.sharedInstance.payInfo.GetProduct(6) == null) // the carrier's product codes are not in the game
                 PGIAPManager.sharedInstance.payInfo.itemList.Add(new PayItem(6, "6", "5000金币", 2, new int[] { }));
             Run("click PayManager.Invoke_BuyCoin1");
             Assert.Contains("analytics: PayCancel", Output);
-            Assert.Equal(0, Saved("GOLD"));
+            Assert.Equal(gold, Saved("GOLD"));
             AndroidJavaObject.PayNextPurchase();
             Run("click PayManager.Invoke_BuyCoin1");
-            Assert.Equal(5000, Saved("GOLD"));
+            Assert.Equal(gold + 5000, Saved("GOLD"));
         }
 
         [Fact]
         public void TheMonthCardOnceBoughtGivesItsDailyAwardWithoutPayingAgain()
         {
-            StartGame();
+            ToTheShop("Invoke_PackageCard");
+            int gold = Saved("GOLD"), gems = Saved("GEM");
             AndroidJavaObject.PayNextPurchase();
-            Run("click PayManager.Invoke_BuyMonthPackage");
+            Run("click PopPackageLogic.Invoke_BuyMonthPackageBtn");
             Assert.Equal(1, Saved("HaveBuyMonthPackage"));
             Assert.Contains("MonthPackageToday: 月卡今日奖励", Show());
             Run("click PopPackageLogic.Invoke_CloseMonthPackageToday");
-            Assert.Equal(10000, Saved("GOLD"));
-            Assert.Equal(10, Saved("GEM"));
+            Assert.Equal(gold + 10000, Saved("GOLD"));
+            Assert.Equal(gems + 10, Saved("GEM"));
             Assert.Equal(1, Saved("haveGetTodayMonthPackage"));
+            Assert.False(GameHost.Click("PopPackageLogic.Invoke_CloseMonthPackageToday"));
+            Assert.Equal(gold + 10000, Saved("GOLD"));
         }
 
         // A player past the tutorial starts a run (the pools fill a second after the start) and falls: the resurrect offer.
         void DieInARun()
         {
-            PlayerPrefs.SetInt("FirstStartGame", 1);
-            PlayerPrefs.SetInt("TutorialState", 0);
-            StartGame(150);
-            Run("click InitPanelLogic.Invoke_CharacterPanel", "click DailyLogPanel.Invoke_GetTodayAward", "click DailyLogPanel.Invoke_LogAwardOK",
-                "click CharacterPanelLogic.Invoke_StartGame", "click ItemBeginPanelLogic.Invoke_StartGame", "wait 2.1");
+            ToCharacterSelect(150);
+            Run("click CharacterPanelLogic.Invoke_StartGame", "click ItemBeginPanelLogic.Invoke_StartGame", "wait 2.1");
             Fall();
             Assert.Contains("/UI Root/MainPanel/ResurrectTip", Show());
         }
@@ -113,13 +144,16 @@ namespace Game.Tests
             Assert.Contains("/UI Root/MainPanel/ResurrectTip", shown);
         }
 
+        // The results of a new player's first runs offer the free package, got once without payment.
         [Fact]
         public void TheFreePackageNeedsNoPayment()
         {
-            StartGame();
+            ToTheResults();
             int dash = ItemClassManager.m_pIns.GetItemSurplusNumber(ItemType.IPDash);
             int shield = ItemClassManager.m_pIns.GetItemSurplusNumber(ItemType.IPShield);
+            Assert.Contains("FreePackage: 免费礼包", Show());
             Run("click PayManager.Invoke_BuyFreePackage");
+            Assert.False(GameHost.Click("PayManager.Invoke_BuyFreePackage"));
             Assert.Equal(dash + 1, ItemClassManager.m_pIns.GetItemSurplusNumber(ItemType.IPDash));
             Assert.Equal(shield + 1, ItemClassManager.m_pIns.GetItemSurplusNumber(ItemType.IPShield));
             Assert.DoesNotContain(Output, l => l.StartsWith("plug-in: Billing"));
@@ -211,7 +245,7 @@ namespace Game.Tests
             Assert.Contains("HaveNewVersionTipPanel: 发现新版本", Show());
             Server.Switches["ENABLE_UPDATE"] = "0";
             ToTheResults();
-            Assert.False(FinishPanelLogic.m_pIns.SharaBtnObj.activeInHierarchy);
+            Assert.False(GameHost.Click("GameUIController._invoke_Share"));
         }
 
         [Fact]

@@ -41,7 +41,7 @@ namespace Game.Tests
         {
             StartAndLoad();
             Run("key Escape", "click InitPanelLogic.Invoke_CharacterPanel", "click DailyLogPanel.Invoke_GetTodayAward", "click DailyLogPanel.Invoke_LogAwardOK",
-                "click InitPanelLogic.Invoke_CharacterPanel", "click CharacterPanelLogic.Invoke_StartGame", "click ItemBeginPanelLogic.Invoke_StartGame", "wait 2");
+                "click CharacterPanelLogic.Invoke_StartGame", "click ItemBeginPanelLogic.Invoke_StartGame", "wait 2");
             // The hero dashes through the obstacles, as with the start dash, so that nothing but a missing road stops him.
             SpeedManager.m_pIns.StartDash(600f);
             HashSet<RoadShapeType> shapes = new HashSet<RoadShapeType>();
