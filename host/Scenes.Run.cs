@@ -63,6 +63,8 @@ namespace Host
             hud.ResurrectRolePanel = new GameObject[6];
             for (int i = 0; i < 6; i++) hud.ResurrectRolePanel[i] = RunHidden(hud.ResurrectTip, "Role" + (i + 2), null);
             hud.Mask = RunHidden(hud.gameObject, "Mask", null);
+            hud.GameNewRecord = RunHidden(hud.gameObject, "GameNewRecord", "新纪录");
+            hud.GameNewRecord.AddComponent<Animation>().clip = AnimationClip.Named("NewRecordAnim");
             // The score multiplier, the resume countdown and the HP tips are the HUD's too.
             Place<ScoreMultipleLogic>(Child(hud.gameObject, "Multiple"));
             Place<CountDownLogic>(Child(hud.gameObject, "CountDown"));

@@ -244,6 +244,20 @@ namespace Game.Tests
         }
 
         [Fact]
+        public void PassingTheBestScoreInARunPlaysTheRecordEffectOnce()
+        {
+            Seed("Single_Score:5,SoundState:1");
+            StartRun();
+            for (int i = 0; i < 20 && !Output.Contains("sound: Highscore"); i++) Run("wait 0.5");
+            Assert.Contains("label /UI Root/MainPanel/GameNewRecord: 新纪录", Show());
+            Run("wait 1.5");
+            Assert.DoesNotContain("GameNewRecord", Show());
+            Assert.Single(Output, "sound: Highscore");
+            Assert.Contains("sound: BigHead_RecordBreak", Output);
+            Assert.DoesNotContain(Output, l => l.StartsWith("Exception"));
+        }
+
+        [Fact]
         public void AHeroIsUnlockedByItsChipsAndTheRightHeroIsEquipped()
         {
             Seed("FatherChip:50");
