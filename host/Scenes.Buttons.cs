@@ -78,7 +78,7 @@ namespace Host
             Buttons(dialog.m_DialogObj, dialog, "Invoke_NextDialog");
 
             LotteryView lottery = Get<LotteryView>();
-            Buttons(lottery.gameObject, lottery, "Invoke_End_Lottery_Anim");
+            Buttons(lottery.gameObject, lottery, "Invoke_Start_Lottery_Anim", "Invoke_End_Lottery_Anim");
             UI_SlotMachine slotMachine = Get<UI_SlotMachine>();
             Buttons(slotMachine.gameObject, slotMachine, "BeginSpin", "PullSlot");
 
