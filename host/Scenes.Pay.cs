@@ -70,7 +70,7 @@ namespace Host
             p.text_UnlockSucRoleName = Label(p.pop_UnlockSuccess, "RoleName");
             p.UnlockSucRoleIcon = Row(p.pop_UnlockSuccess, "RoleIcon", 7);
             // The shop's package tab: the month card (or its "bought" mark) and the big package.
-            GameObject packages = ((PowerupsPanelLogic)Placed(typeof(PowerupsPanelLogic))).OptionItems[(int)OptionItem.Package];
+            GameObject packages = Get<PowerupsPanelLogic>().OptionItems[(int)OptionItem.Package];
             p.monthPackageBtn = Child(packages, "MonthPackageBtn");
             p.hasbuyMonthPackage = Popup(packages, "HasBuyMonthPackage", "已购买月卡");
             p.OverValueBtn = Child(packages, "OverValueBtn");
