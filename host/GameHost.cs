@@ -43,7 +43,17 @@ namespace Host
             foreach (KeyValuePair<FieldInfo, object> p in s_StartStatics) p.Key.SetValue(null, Copy(p.Value));
         }
 
-        static object Copy(object v) { Array a = v as Array; return a != null ? a.Clone() : v; }
+        static object Copy(object v)
+        {
+            Array a = v as Array;
+            if (a != null) return a.Clone();
+            if (v != null && v.GetType().IsGenericType)
+            {
+                Type g = v.GetType().GetGenericTypeDefinition();
+                if (g == typeof(List<>) || g == typeof(Dictionary<,>)) return Activator.CreateInstance(v.GetType(), v);
+            }
+            return v;
+        }
 
         public static void Frames(int n) { EngineLoop.Frames(n); }
 
