@@ -296,6 +296,7 @@ public class GameRunningData : MonoBehaviour
         if (!ItemClassManager.m_pIns.GetItem(_curItemType, _itemCount, _forceFlag))
         {
             MyDebug.LogError("!!!!!!!!!Item Count Has Been Max!!!!!!!!!");
+            return;
         }
 
         ExMethod.UseCurrency(CurrencyInfoMap, tempArr);
