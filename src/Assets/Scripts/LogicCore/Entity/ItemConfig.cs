@@ -1,5 +1,6 @@
 using GameLogicNew.ItemLogic;
 using System.Collections.Generic;
+using System.Globalization;
 using System.Xml;
 using UnityEngine;
 
@@ -32,8 +33,8 @@ public class ItemConfig : MonoBehaviour
                     ItemInfoBase itemInfo = new ItemInfoAdvance(
                         int.Parse(itemCfgElement.GetAttributeValue("LV", string.Empty)), //level
                         ExMethod.Conver2CurrencyTypeValuePairArr(itemCfgElement.GetAttributeValue("UC", string.Empty)),//uplevel cost
-                        float.Parse(itemCfgElement.GetAttributeValue("EV", string.Empty)),//effert value
-                        float.Parse(itemCfgElement.GetAttributeValue("CD", "0")),//cd
+                        float.Parse(itemCfgElement.GetAttributeValue("EV", string.Empty), CultureInfo.InvariantCulture),//effert value
+                        float.Parse(itemCfgElement.GetAttributeValue("CD", "0"), CultureInfo.InvariantCulture),//cd
                         ExMethod.Conver2CurrencyTypeValuePairArr(itemCfgElement.GetAttributeValue("PP", "GOLD:1000;GEM:20;")),
                         ExMethod.Conver2CurrencyTypeValuePairArr(itemCfgElement.GetAttributeValue("SP", "GOLD:1000;GEM:20;")));
                     levelItems.Add(itemInfo.Level, itemInfo);
