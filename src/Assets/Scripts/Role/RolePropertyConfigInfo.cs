@@ -89,7 +89,7 @@ namespace GameLogicNew.RoleLogicNew
         {
             Level = int.Parse(_level);
             CurrencyNeed = _currencyNeed.Conver2CurrencyTypeValuePairArr();
-            Value = float.Parse(_value);
+            Value = float.Parse(_value, System.Globalization.CultureInfo.InvariantCulture);
         }
     }
     public class Property
@@ -166,7 +166,7 @@ namespace GameLogicNew.RoleLogicNew
                 UnlockNeedValue = _unlockNeedValue.Conver2CurrencyTypeValuePairArr();
             }
             SType = _skillTypeName.Convert2EnumType<SkillType>();
-            FullLevelReward = float.Parse(_fullLevelReward);
+            FullLevelReward = float.Parse(_fullLevelReward, System.Globalization.CultureInfo.InvariantCulture);
         }
 
         public void CompleteHeroInfo(IDictionary<int, AdvanceProperty> _propertyMap)
