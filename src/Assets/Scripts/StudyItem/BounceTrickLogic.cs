@@ -83,6 +83,7 @@ public class BounceTrickLogic : MonoBehaviour
 
         BInBounceState = false;
         RoleControl.m_pIns.BInBounceState = false;
+        BounceTimeLength = 0;
     }
 
     void Update()
