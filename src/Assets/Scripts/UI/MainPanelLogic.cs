@@ -958,6 +958,10 @@ public class MainPanelLogic : MonoBehaviour
     IEnumerator collectBuff(IList<BuffTipAnim> _lst, BuffTipAnim _buffTipItem)
     {
         yield return new WaitForSeconds(_buffTipItem.AnimLength);
+        if (_lst.Contains(_buffTipItem))
+        {
+            yield break;
+        }
         _buffTipItem.gameObject.SetActive(false);
         _lst.Add(_buffTipItem);
     }
