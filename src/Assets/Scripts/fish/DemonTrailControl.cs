@@ -67,10 +67,18 @@ public class DemonTrailControl : MonoBehaviour
         }
         else if (m_Wave2Attack1.activeSelf)
         {
+            if (m_Wave2Attack2.activeSelf && Vector3.Distance(m_Wave2Attack2.transform.position, targetPos) < 2f)
+            {
+                return true;
+            }
             pos = m_Wave2Attack1.transform.position;
         }
         else if (m_Wave3Attack1.activeSelf)
         {
+            if (m_Wave3Attack2.activeSelf && Vector3.Distance(m_Wave3Attack2.transform.position, targetPos) < 2f)
+            {
+                return true;
+            }
             pos = m_Wave3Attack1.transform.position;
         }
         else if (m_Wave3Attack2.activeSelf)
