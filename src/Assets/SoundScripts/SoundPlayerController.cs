@@ -63,6 +63,11 @@ public class SoundPlayerController : MonoBehaviour {
             {
                 playerSoundState.audioSource.volume = AudioManager.m_pIns.m_SoundVolume;
             }
+            if (playerSoundState.isFading)
+            {
+                playerSoundState.isFading = false;
+                --fadingCount;
+            }
             playerSoundState.audioSource.Stop();
             playerSoundState.audioSource.clip = _clip;
             playerSoundState.audioSource.Play();
