@@ -212,7 +212,7 @@ public class CameraFocus : MonoBehaviour
 
     void StopShake(CameraState state)
     {
-        if (!RoleControl.m_pIns.BeInAir)      /*目标*/
+        if (state != CameraState.FOLLOW && !RoleControl.m_pIns.BeInAir)      /*目标*/
         {
             this.transform.position = m_StartShakePos;  
         }
