@@ -36,7 +36,7 @@ public class MagicBoxConfig {
 				                                                      _iuElement.GetAttributeValue("UC", string.Empty).Conver2CurrencyTypeValuePairArr(),
 				                                                      _iuElement.GetAttributeValue("PP", "GOLD:1000;GEM:20;").Conver2CurrencyTypeValuePairArr(),
 				                                                      _iuElement.GetAttributeValue("SP", "GOLD:1000;GEM:20;").Conver2CurrencyTypeValuePairArr(),
-				                                                      float.Parse(_iuElement.GetAttributeValue("EV", string.Empty)));
+				                                                      float.Parse(_iuElement.GetAttributeValue("EV", string.Empty), System.Globalization.CultureInfo.InvariantCulture));
 				
 				_valueMap.Add(_iuInfo.Level, _iuInfo);
 			}
