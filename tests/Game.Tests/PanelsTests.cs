@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using GameServer;
 using Host;
 using UnityEngine;
@@ -273,20 +274,28 @@ namespace Game.Tests
         [Fact]
         public void AHeroPropertyIsUpgradedForCoinsUntilTheCoinsRunOut()
         {
-            Seed("GOLD:600");
-            StartGame();
-            ToCharacterSelect();
-            Run("click CharacterPanelLogic.Invoke_Upgrade");
-            Assert.Contains("CurLevelTxt: LV.1", Show());
-            Run("click UpgradePanelLogic.Invoke_UpgradeRole");
-            string shown = Show();
-            Assert.Contains("CurLevelTxt: LV.2", shown);
-            Assert.Contains("CurValueTxt: 11/39", shown);
-            Assert.Contains("UpgradePanel/TotalCoinsTxt: 1100", shown);
-            Run("click UpgradePanelLogic.Invoke_UpgradeRole", "click UpgradePanelLogic.Invoke_UpgradeRole");
-            Assert.Contains("CurLevelTxt: LV.3", Show());
-            Assert.Equal(3, Saved("1_PropertyLevel"));
-            Assert.Equal(100, Saved("GOLD"));
+            // On a phone set to a comma locale: the configs' decimals read the same.
+            CultureInfo culture = CultureInfo.CurrentCulture;
+            CultureInfo.CurrentCulture = new CultureInfo("de-DE");
+            try
+            {
+                Seed("GOLD:600");
+                StartGame();
+                ToCharacterSelect();
+                Run("click CharacterPanelLogic.Invoke_Upgrade");
+                Assert.Contains("CurLevelTxt: LV.1", Show());
+                Run("click UpgradePanelLogic.Invoke_UpgradeRole");
+                string shown = Show();
+                Assert.Contains("CurLevelTxt: LV.2", shown);
+                Assert.Contains("CurValueTxt: 11/39", shown);
+                Assert.Contains("SkillDescTxt: 道具持续时间延长1,1秒", shown);
+                Assert.Contains("UpgradePanel/TotalCoinsTxt: 1100", shown);
+                Run("click UpgradePanelLogic.Invoke_UpgradeRole", "click UpgradePanelLogic.Invoke_UpgradeRole");
+                Assert.Contains("CurLevelTxt: LV.3", Show());
+                Assert.Equal(3, Saved("1_PropertyLevel"));
+                Assert.Equal(100, Saved("GOLD"));
+            }
+            finally { CultureInfo.CurrentCulture = culture; }
         }
 
         [Fact]

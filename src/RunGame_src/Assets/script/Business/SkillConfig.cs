@@ -2,6 +2,7 @@ using System.Collections;
 using System.Collections.Generic;
 using LitJson;
 using System.Xml;
+using System.Globalization;
 using UnityEngine;
 
 /// <summary>
@@ -35,7 +36,7 @@ public class SkillConfig
             foreach (XmlNode node2 in xmlNodeList2)
             {
                 XmlElement xe2 = (XmlElement)node2;
-                tmpLevelEV.Add(int.Parse(xe2.GetAttributeValue("LV")), float.Parse(xe2.GetAttributeValue("EV")));
+                tmpLevelEV.Add(int.Parse(xe2.GetAttributeValue("LV"), CultureInfo.InvariantCulture), float.Parse(xe2.GetAttributeValue("EV"), CultureInfo.InvariantCulture));
             }
             skillUnit.SetLevelEVMap(tmpLevelEV);
             SkillMap.Add(skillUnit.CurSkillType, skillUnit);
