@@ -52,7 +52,7 @@ public class BossAttackInfoManager:MonoBehaviour
 	{
 		BossLogicManager.m_pIns.CurBossLogic.PlayAttackAnim();
 
-		int tBombCount=UnityEngine.Random.Range(CurBossInfo.BombCount.Min,CurBossInfo.BombCount.Max);
+		int tBombCount=UnityEngine.Random.Range(CurBossInfo.BombCount.Min,CurBossInfo.BombCount.Max+1);
 		IList<float> tXLst=new List<float>{-2f,0f,2f};
 
 		if(tBombCount>3) tBombCount=3;
