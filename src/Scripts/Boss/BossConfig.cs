@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using System.Xml;
 using UnityEngine;
 
@@ -73,7 +74,7 @@ public class BossConfig
 				foreach (XmlNode propNode in propertyNode)
 				{
 					XmlElement ele1 = (XmlElement)propNode;
-					periodValueMap.Add(int.Parse(ele1.GetAttributeValue("Period", string.Empty)), float.Parse(ele1.GetAttributeValue("VALUE", string.Empty)));
+					periodValueMap.Add(int.Parse(ele1.GetAttributeValue("Period", string.Empty), CultureInfo.InvariantCulture), float.Parse(ele1.GetAttributeValue("VALUE", string.Empty), CultureInfo.InvariantCulture));
 				}
 				bPI.SetPVMap(periodValueMap);
 
@@ -100,7 +101,7 @@ public class BossConfig
 			foreach (XmlNode condNode in conditionNode)
 			{
 				XmlElement ele = (XmlElement)condNode;
-				conditionLst.Add(float.Parse(ele.GetAttributeValue("Hurt", string.Empty)));
+				conditionLst.Add(float.Parse(ele.GetAttributeValue("Hurt", string.Empty), CultureInfo.InvariantCulture));
 			}
 			exRewardCondition.SetConditionLst(conditionLst);
 
@@ -138,7 +139,7 @@ public class BossConfig
 					foreach (XmlNode itz in itemNode)
 					{
 						XmlElement ety = (XmlElement)itz;
-						itemCountProMap.Add(int.Parse(ety.GetAttributeValue("Count", string.Empty)), float.Parse(ety.GetAttributeValue("DetailPro",string.Empty)));
+						itemCountProMap.Add(int.Parse(ety.GetAttributeValue("Count", string.Empty)), float.Parse(ety.GetAttributeValue("DetailPro",string.Empty), CultureInfo.InvariantCulture));
 					}
 					detailRewardInfo.SetCPMap(itemCountProMap);
 
