@@ -138,7 +138,7 @@ public class RewardDetailInfoBase
 	public RewardDetailInfoBase(string _drTypeName, string _drPro, string _drName, string _drDesc)
 	{
 		DRType = _drTypeName.Convert2EnumType<DetailRewardType>();
-		DRPro = float.Parse(_drPro);
+		DRPro = float.Parse(_drPro, System.Globalization.CultureInfo.InvariantCulture);
 		DRName = _drName;
 		DRDesc = _drDesc;
 	}
