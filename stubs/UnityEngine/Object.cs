@@ -290,6 +290,7 @@ namespace UnityEngine
         }
 
         public void Invoke(string methodName, float time) { EngineLoop.AddInvoke(this, methodName, time, -1f); }
+        public void CancelInvoke(string methodName) { EngineLoop.CancelInvoke(this, methodName); }
 
     }
 

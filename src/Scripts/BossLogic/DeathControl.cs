@@ -123,6 +123,7 @@ public class DeathControl : MonoBehaviour
     public void PlayDeadAnim()
     {
         m_characterState = CharacterState.Dead;
+        CancelInvoke("PlayRunAnim");
         playAnim("Die", WrapMode.ClampForever);
     }
 
