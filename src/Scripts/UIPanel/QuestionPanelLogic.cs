@@ -581,8 +581,12 @@ public class QuestionPanelLogic : MonoBehaviour {
                     RightNumberObj[i].SetActive(false);
                 }
             }
+            FinishTitle.SetActive(true);
             FinishIntroduce.SetText("恭喜您答对" + rightNumber + "题");
         } else {
+            for(int i =0; i < RightNumberObj.Length; i++) {
+                RightNumberObj[i].SetActive(false);
+            }
             FinishTitle.SetActive(false);
             FinishIntroduce.SetText("很遗憾，再接再厉！");
         }
