@@ -206,6 +206,19 @@ namespace Game.Tests
         }
 
         [Fact]
+        public void TheSundayThatStartsANewWeekShowsItsAwardAgain()
+        {
+            Seed("");
+            Server.Date = Monday.AddDays(-8);
+            StartGame();
+            ToCharacterSelect();
+            Server.Date = Monday.AddDays(-1).AddHours(1);
+            StartGame();
+            Run("click InitPanelLogic.Invoke_CharacterPanel");
+            Assert.StartsWith("panel: DAILYLOG_PANEL", Show());
+        }
+
+        [Fact]
         public void AHeroIsRefusedWhenCoinsAreShortThenUnlockedWithCoinsAndEquipped()
         {
             Seed("GOLD:29000");

@@ -36,7 +36,7 @@ public class DayilyLoginLogic : MonoBehaviour
         string isNewWeek = LocalInfoLogic.m_pIns.GetString("ThisWeekLastDay", string.Empty);
         System.DateTime.TryParse(isNewWeek, out dateTime);
         //如果上周最后一天23:59:59已经过去
-        if (isNewWeek == string.Empty || (thisLoginDate - dateTime).Days > 0)
+        if (isNewWeek == string.Empty || thisLoginDate >= dateTime)
         {
             //清空这周的所有纪录签到
             for (int i = 0; i < 7; i++)
@@ -49,7 +49,7 @@ public class DayilyLoginLogic : MonoBehaviour
             //记录本周结束的日期，距今(7-本周DayOfWeek)天
 
             
-            dateTime = thisLoginDate.AddDays(6 - (int)thisDayOfWeek + 1);
+            dateTime = thisLoginDate.Date.AddDays(6 - (int)thisDayOfWeek + 1);
             string thisWeekLastDay = dateTime.ToString();
             LocalInfoLogic.m_pIns.SetString("ThisWeekLastDay", thisWeekLastDay);
         }
