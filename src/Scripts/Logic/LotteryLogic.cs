@@ -2,6 +2,7 @@ using UnityEngine;
 using System;
 using System.Collections;
 using System.Collections.Generic;
+using System.Globalization;
 using GameLogicNew.ItemLogic;
 using System.Xml;
 
@@ -68,7 +69,7 @@ public class LotteryConfig
                  , upgradeMoneyEle.GetAttributeValue("UC", string.Empty).Conver2CurrencyTypeValuePairArr()
                  , upgradeMoneyEle.GetAttributeValue("PP", "GOLD:1000;GEM:20;").Conver2CurrencyTypeValuePairArr()
                  , upgradeMoneyEle.GetAttributeValue("SP", "GOLD:1000;GEM:20;").Conver2CurrencyTypeValuePairArr()
-                 , float.Parse(upgradeMoneyEle.GetAttributeValue("CD", "0"))
+                 , float.Parse(upgradeMoneyEle.GetAttributeValue("CD", "0"), CultureInfo.InvariantCulture)
             );
 
             _cn4LLevelMap.Add(_cn4l.Level, _cn4l);
@@ -97,7 +98,7 @@ public class LotteryConfig
             {
                 XmlElement itemUpgradeEle = (XmlElement)xmlNodeNow2;
                 _upGradeMap.Add(int.Parse(itemUpgradeEle.GetAttributeValue("LV", string.Empty))
-                    , float.Parse(itemUpgradeEle.GetAttributeValue("EV", string.Empty)));
+                    , float.Parse(itemUpgradeEle.GetAttributeValue("EV", string.Empty), CultureInfo.InvariantCulture));
             }
             _li.SetMap(_upGradeMap);
 
@@ -121,7 +122,7 @@ public class LotteryConfig
             foreach (XmlNode xmlNodeNow2 in _itemProList)
             {
                 XmlElement ItemProEle = (XmlElement)xmlNodeNow2;
-                _nowPro += float.Parse(ItemProEle.GetAttributeValue("Pro", string.Empty));
+                _nowPro += float.Parse(ItemProEle.GetAttributeValue("Pro", string.Empty), CultureInfo.InvariantCulture);
                 _unitMap.Add(ItemProEle.GetAttributeValue("IT", string.Empty).Convert2EnumType<LotteryItemType>()
                     , _nowPro);
             }

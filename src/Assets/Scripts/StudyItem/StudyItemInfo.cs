@@ -80,7 +80,7 @@ public class BuffBase
     public BuffBase(string _buffTypeName, string _buffVlue)
     {
         BuffType4Item = _buffTypeName.Convert2EnumType<BuffType>();
-        BuffValue = float.Parse(_buffVlue);
+        BuffValue = float.Parse(_buffVlue, System.Globalization.CultureInfo.InvariantCulture);
     }
 
     public BuffType BuffType4Item
