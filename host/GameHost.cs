@@ -32,7 +32,7 @@ namespace Host
             if (s_StartStatics == null)
             {
                 s_StartStatics = new Dictionary<FieldInfo, object>();
-                foreach (Type t in FindGameType("UILogic").Assembly.GetTypes())
+                foreach (Type t in typeof(UILogic).Assembly.GetTypes())
                 {
                     if (t.IsGenericTypeDefinition) continue;
                     foreach (FieldInfo f in t.GetFields(BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly))

@@ -61,8 +61,8 @@ namespace Host
             b.BeAttackClip = AudioClip.Create(name + "Hurt", 1f);
             b.DieClip = AudioClip.Create(name + "Die", 1f);
             b.TauntClip = AudioClip.Create(name + "Taunt", 1f);
-            if (b is BaldLogic) ((BaldLogic)(object)b).AvoidClip = AudioClip.Create("BossAvoid", 1f);
-            if (b is SnakeLogic) ((SnakeLogic)(object)b).HeroBeAttackClip = AudioClip.Create("BossHurtHero", 1f);
+            if (b is BaldLogic bald) bald.AvoidClip = AudioClip.Create("BossAvoid", 1f);
+            if (b is SnakeLogic snake) snake.HeroBeAttackClip = AudioClip.Create("BossHurtHero", 1f);
             return g;
         }
     }

@@ -1,5 +1,5 @@
-// The host's assets: prefabs, animation clips (length and events) and sound clips that the jobs need by
-// name, kept as small as the jobs allow. Prefabs are blank objects carrying the components and tags the
+// The host's assets: prefabs, animation clips (length and events) and sound clips that the game's code asks
+// for by name, kept as small as the game allows. Prefabs are blank objects carrying the components and tags the
 // game's code looks for. Each part of the game registers its own in HostAssets.<Part>.cs.
 using UnityEngine;
 

@@ -1,5 +1,5 @@
 // Unity fills a script's serialised references from the scene file. The scenes here are built in code, so
-// each reference that no job needs is filled with a blank placeholder named after the field: a child
+// each reference left unset is filled with a blank placeholder named after the field: a child
 // object carrying the field's component type (the scene's own singleton where the field's type is one),
 // blank clips, textures and materials; arrays and lists are empty.
 using System;

@@ -45,7 +45,7 @@ namespace Host
             // The lottery panel opens after a run (MainPanelLogic shows it); its reels stop together, the last one tells.
             GameObject lottery = Panel("LotteryPanel");
             lottery.SetActive(false);
-            ((MainPanelLogic)Placed(typeof(MainPanelLogic))).LotteryPanel = lottery;
+            Get<MainPanelLogic>().LotteryPanel = lottery;
             LotteryView lv = Place<LotteryView>(lottery);
             lv.m_SlotArray = new SlotItem[3];
             for (int i = 0; i < 3; i++) lv.m_SlotArray[i] = Child(lottery, "Slot" + (i + 1)).AddComponent<SlotItem>();

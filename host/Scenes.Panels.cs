@@ -13,15 +13,15 @@ namespace Host
         {
             GameObject backGround = Panel("BackGround");
             Place<UILogic>(Root("UILogic")).BackGround = backGround;
-            MainPanelLogic main = (MainPanelLogic)Placed(typeof(MainPanelLogic));
+            MainPanelLogic main = Get<MainPanelLogic>();
             main.TotalCoinsTxt = Text(backGround, "Coins", null);
             main.TotalGemsTxt = Text(backGround, "Gems", null);
 
-            InitPanelLogic init = (InitPanelLogic)Placed(typeof(InitPanelLogic));
+            InitPanelLogic init = Get<InitPanelLogic>();
             Text(init.gameObject, "Title", "大头儿子快跑");
             init.ExitTip = Hidden(init.gameObject, "ExitTip", "确定要退出游戏吗？");
 
-            OptionPanelLogic option = (OptionPanelLogic)Placed(typeof(OptionPanelLogic));
+            OptionPanelLogic option = Get<OptionPanelLogic>();
             option.SystemSettings_Obj = Child(option.gameObject, "SystemSettings");
             option.text_Music = Text(option.SystemSettings_Obj, "Music", "音乐");
             option.MusicOn = Text(option.text_Music.gameObject, "On", "开").gameObject;
@@ -34,8 +34,8 @@ namespace Host
             option.AboutEgame_Obj = Hidden(option.gameObject, "AboutEgame", "关于");
             option.EGameAboutVer_Lal = Text(option.AboutEgame_Obj, "Version", null);
 
-            BuildDailyLog((DailyLogPanel)Placed(typeof(DailyLogPanel)));
-            BuildCharacters((CharacterPanelLogic)Placed(typeof(CharacterPanelLogic)));
+            BuildDailyLog(Get<DailyLogPanel>());
+            BuildCharacters(Get<CharacterPanelLogic>());
 
             GameObject upgradePanel = Panel("UpgradePanel");
             UpgradeView view = Place<UpgradeView>(upgradePanel);
@@ -52,7 +52,7 @@ namespace Host
             win.text_RoleName = Text(win.WinObj, "RoleName", null);
             win.text_UnlockCost = Text(win.WinObj, "UnlockCost", null);
 
-            FinishPanelLogic finish = (FinishPanelLogic)Placed(typeof(FinishPanelLogic));
+            FinishPanelLogic finish = Get<FinishPanelLogic>();
             GameObject fp = finish.gameObject;
             finish.NewRecord = Hidden(fp, "NewRecord", "新纪录");
             finish.ScoreBuffObj = Hidden(fp, "ScoreBuff", "分数加成");

@@ -92,7 +92,7 @@ namespace Host
             r.RedeemFailUselessTip = Popup(r.RedeemTip, "RedeemFailUselessTip", "兑换码无效");
         }
 
-        // A popup hidden until the game shows it, with its fixed text.
+        // An object hidden until the game shows it (a popup, a tip), with its fixed text.
         static GameObject Popup(GameObject parent, string name, string text)
         {
             GameObject g = Child(parent, name);

@@ -50,20 +50,20 @@ namespace Host
             Place<DeathControl>(death);
 
             // The run's parts of the HUD: the distance tip, and the resurrect offer hidden until the hero dies.
-            MainPanelLogic hud = (MainPanelLogic)Placed(typeof(MainPanelLogic));
+            MainPanelLogic hud = Get<MainPanelLogic>();
             GameObject tip = Child(hud.gameObject, "DistanceTip");
             hud.ShowTips = tip.AddComponent<Animation>();
             hud.TipDistance = tip.AddComponent<UILabel>();
-            hud.GoodTxt = new[] { RunHidden(tip, "Good", "不错！"), RunHidden(tip, "Great", "很棒！"), RunHidden(tip, "Perfect", "太棒了！") };
-            hud.ResurrectTip = RunHidden(hud.gameObject, "ResurrectTip", "复活继续跑？");
-            hud.FreeReadVideo_TitleObj = new[] { RunHidden(hud.ResurrectTip, "FreeVideo", "看视频免费复活"), RunHidden(hud.ResurrectTip, "Pay", "花费复活") };
+            hud.GoodTxt = new[] { Popup(tip, "Good", "不错！"), Popup(tip, "Great", "很棒！"), Popup(tip, "Perfect", "太棒了！") };
+            hud.ResurrectTip = Popup(hud.gameObject, "ResurrectTip", "复活继续跑？");
+            hud.FreeReadVideo_TitleObj = new[] { Popup(hud.ResurrectTip, "FreeVideo", "看视频免费复活"), Popup(hud.ResurrectTip, "Pay", "花费复活") };
             hud.FreeVideo_Pic = Child(hud.ResurrectTip, "FreeVideoPic");
             hud.fuhuo_Title = Child(hud.ResurrectTip, "Title");
             hud.Unlock_Button = Child(hud.ResurrectTip, "Unlock");
             hud.ResurrectRolePanel = new GameObject[6];
-            for (int i = 0; i < 6; i++) hud.ResurrectRolePanel[i] = RunHidden(hud.ResurrectTip, "Role" + (i + 2), null);
-            hud.Mask = RunHidden(hud.gameObject, "Mask", null);
-            hud.GameNewRecord = RunHidden(hud.gameObject, "GameNewRecord", "新纪录");
+            for (int i = 0; i < 6; i++) hud.ResurrectRolePanel[i] = Popup(hud.ResurrectTip, "Role" + (i + 2), null);
+            hud.Mask = Popup(hud.gameObject, "Mask", null);
+            hud.GameNewRecord = Popup(hud.gameObject, "GameNewRecord", "新纪录");
             hud.GameNewRecord.AddComponent<Animation>().clip = AnimationClip.Named("NewRecordAnim");
             // The score multiplier, the resume countdown and the HP tips are the HUD's too.
             Place<ScoreMultipleLogic>(Child(hud.gameObject, "Multiple"));
@@ -73,14 +73,6 @@ namespace Host
             Place<EffectFactory>(Root("EffectFactory")).m_EffectPrefabLst = HostAssets.EffectPrefabs.ToArray();
             Component weapons = Place("WeaponManager", Root("WeaponManager"));
             weapons.GetType().GetField("PrefabLst").SetValue(weapons, HostAssets.WeaponPrefabs);
-        }
-
-        static GameObject RunHidden(GameObject parent, string name, string text)
-        {
-            GameObject g = Child(parent, name);
-            if (text != null) g.AddComponent<UILabel>().text = text;
-            g.SetActive(false);
-            return g;
         }
     }
 }

@@ -1,7 +1,7 @@
 // Unity scenes are not files here: the host builds them in code. The first scene holds UI_MainMenu, which
 // loads "game". The "game" scene holds the UI Root with its thirteen panels, and each of the game's
-// singletons on its object; each part of the game adds its own objects in its Scene.<Part>.cs file.
-// Serialised references that no job needs are then filled with blank placeholders.
+// singletons on its object; each part of the game adds its own objects in its Scenes.<Part>.cs file.
+// Serialised references left unset are then filled with blank placeholders.
 using System;
 using System.Collections.Generic;
 using System.Reflection;
@@ -44,7 +44,7 @@ namespace Host
             using (EngineLoop.AssetScope())
             {
                 menu = new GameObject("UI_MainMenu");
-                menu.AddComponent(GameHost.FindGameType("UI_MainMenu"));
+                menu.AddComponent<UI_MainMenu>();
                 Placeholders.Fill(menu);
             }
             EngineLoop.AddToScene(menu);
@@ -143,8 +143,7 @@ namespace Host
 
         internal static IEnumerable<Type> GameTypes()
         {
-            Type probe = GameHost.FindGameType("UILogic");
-            foreach (Type t in probe.Assembly.GetTypes())
+            foreach (Type t in typeof(UILogic).Assembly.GetTypes())
                 if (typeof(MonoBehaviour).IsAssignableFrom(t) && !t.IsAbstract && !t.IsGenericTypeDefinition) yield return t;
         }
 
