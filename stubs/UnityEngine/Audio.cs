@@ -29,8 +29,6 @@ namespace UnityEngine
 
         internal override void CopyFrom(Component original) { m_Playing = false; }
 
-        void Awake() { }
-
         bool Audible { get { return enabled && gameObject.activeInHierarchy && !mute && volume > 0f && (AudioListener.volume > 0f || ignoreListenerVolume); } }
         static void Speak(string what) { if (EngineLoop.Output != null) EngineLoop.Output(what); }
 

@@ -140,8 +140,7 @@ namespace UnityEngine
             if (axis == 1) m_Flags |= d < 0f ? CollisionFlags.Below : CollisionFlags.Above;
             else m_Flags |= CollisionFlags.Sides;
             Vector3 n = Vector3.zero; n[axis] = d > 0f ? -1f : 1f;
-            Bounds nb = bounds;
-            Vector3 point = hitCol.ClosestPointOnBounds(nb.center);
+            Vector3 point = hitCol.ClosestPointOnBounds(bounds.center);
             hits.Add(new ControllerColliderHit(this, hitCol, point, n, motion.normalized, motion.magnitude));
         }
     }
@@ -299,8 +298,7 @@ namespace UnityEngine
         // Trigger and contact messages for a mover against everything it now touches.
         internal static void UpdateTriggers(Collider mover)
         {
-            List<Collider> live = Live();
-            foreach (Collider other in live) Check(mover, other);
+            foreach (Collider other in Live()) Check(mover, other);
         }
 
         static void Check(Collider a, Collider b)
@@ -308,7 +306,7 @@ namespace UnityEngine
             if (a == b || a.transform.IsChildOf(b.transform) && a.attachedRigidbody == b.attachedRigidbody && a.attachedRigidbody != null) return;
             if (Ignored(a, b)) return;
             long k = Key(a, b);
-            bool touching = Overlap(a.bounds, b.bounds) || (a is CharacterController && !b.isTrigger && TouchesSolid(a.bounds, b.bounds));
+            bool touching = Overlap(a.bounds, b.bounds);
             bool was = s_Touching.Contains(k);
             if (touching == was) return;
             if (touching) { s_Touching.Add(k); s_Pairs[k] = new KeyValuePair<Collider, Collider>(a, b); }
@@ -318,8 +316,6 @@ namespace UnityEngine
             Send(a, b, touching, trigger);
             Send(b, a, touching, trigger);
         }
-
-        static bool TouchesSolid(Bounds a, Bounds b) { return false; }
 
         static void Send(Collider self, Collider other, bool enter, bool trigger)
         {
@@ -365,8 +361,7 @@ namespace UnityEngine
                     { Send(p.Key, p.Value, false, true); Send(p.Value, p.Key, false, true); }
                 }
             }
-            List<Collider> movers = live.FindAll(IsMover);
-            foreach (Collider m in movers)
+            foreach (Collider m in live.FindAll(IsMover))
                 foreach (Collider o in live)
                     if (o != m && (!IsMover(o) || m.GetInstanceID() < o.GetInstanceID())) Check(m, o);
         }
