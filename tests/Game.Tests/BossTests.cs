@@ -1,6 +1,5 @@
 using System;
 using GameLogicNew.ItemLogic;
-using GameServer;
 using Host;
 using UnityEngine;
 using Xunit;
@@ -15,11 +14,6 @@ namespace Game.Tests
         static int HeroHP { get { return ((CurStatistics)RoleRunLogic.m_pIns.CurStatisticsInfo).HP; } }
         static bool Fighting { get { return Boss != null && (Boss.BStatus == BossLogic.BossStatus.Appear || Boss.BStatus == BossLogic.BossStatus.NormalAppear || Boss.BStatus == BossLogic.BossStatus.Dead); } }
         float m_NameShown;
-
-        public BossTests()
-        {
-            Server.Date = new DateTime(2026, 12, 9, 10, 0, 0);
-        }
 
         // Into a run from the title (tutorial off), with the hero upgraded to the full and power-ups bought before.
         void StartRun(int shields)

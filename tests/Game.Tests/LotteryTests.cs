@@ -1,5 +1,4 @@
 using System;
-using GameServer;
 using Host;
 using UnityEngine;
 using Xunit;
@@ -9,12 +8,6 @@ namespace Game.Tests
     /// <summary>The lottery after a run, the pre-run magic box, and the daily quiz with its reward box.</summary>
     public class LotteryTests : GameTest
     {
-
-        public LotteryTests()
-        {
-            Server.Date = new DateTime(2026, 12, 9, 10, 0, 0);
-        }
-
         // A player's saved data (tutorial off) and the start.
         void StartWith(string saved)
         {

@@ -10,11 +10,6 @@ namespace Game.Tests
     /// <summary>Purchases, redeem replies, share, video ads and the control server (its stand-in runs in-process).</summary>
     public class PayTests : GameTest
     {
-
-        public PayTests()
-        {
-        }
-
         static int Saved(string key) { return LocalInfoLogic.m_pIns.GetInt(key, 0); }
 
         // A player past the tutorial goes from the title, past today's login award, to character select.
