@@ -8,7 +8,7 @@ public class DeathControl : MonoBehaviour
     public static DeathControl m_pIns = null;
 
     private static readonly Vector3 FAR_AWAY_POS = new Vector3(0f, -1000f, 0f);
-    private static readonly float LANE_DISTANCE = 1f;
+    private static readonly float HALF_LANE_DISTANCE = 1f;
 
     public CharacterState m_characterState = CharacterState.Running;
     public float m_runSpeed = 14f;
@@ -33,11 +33,11 @@ public class DeathControl : MonoBehaviour
     {
         get
         {
-            if (transform.position.x < -LANE_DISTANCE)
+            if (transform.position.x < -HALF_LANE_DISTANCE)
             {
                 return ROW_TYPE.LEFT;
             }
-            return transform.position.x > LANE_DISTANCE ? ROW_TYPE.RIGHT : ROW_TYPE.MIDDLE;
+            return transform.position.x > HALF_LANE_DISTANCE ? ROW_TYPE.RIGHT : ROW_TYPE.MIDDLE;
         }
     }
 
