@@ -120,6 +120,16 @@ namespace Game.Tests
         }
 
         [Fact]
+        public void AStartItemHeldAtTheMostIsNeitherBoughtNorPaidFor()
+        {
+            ToCharacterPanel(2500);
+            ItemClassManager.m_pIns.GetItem(ItemType.IBMoreHP, ItemRunning.MaxItemCount);
+            Run("click CharacterPanelLogic.Invoke_StartGame", "click ItemBeginPanelLogic.Invoke_BuyIBMoreHP");
+            Assert.Equal("99", Label("ItemBeginPanel/IBMoreHP/Count"));
+            Assert.Equal("2500", Label("ItemBeginPanel/TotalCoinsTxt"));
+        }
+
+        [Fact]
         public void MagnetJarLastsItsTimeLengthenedByTheHerosSkill()
         {
             ToCharacterPanel(0);

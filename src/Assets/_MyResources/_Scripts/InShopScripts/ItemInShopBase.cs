@@ -44,6 +44,10 @@ public abstract class ItemInShopBase : MonoBehaviour
         {
             return false;
         }
+        if (ItemClassManager.m_pIns.GetItemSurplusNumber(_itemType) + _itemNum > ItemRunning.MaxItemCount)
+        {
+            return false;
+        }
         GameRunningData.m_pIns.CurrencyInfoMap.UseCurrency(currencyNeed);
         return true;
     }

@@ -78,6 +78,10 @@ public class ItemBeginPanelLogic : MonoBehaviour
 			SoundController.m_pIns.PlaySoundByName("Button");
 			return false;
 		}
+		if(ItemClassManager.m_pIns.GetItemSurplusNumber(_itemType) + _itemNum > ItemRunning.MaxItemCount)
+		{
+			return false;
+		}
 		ExMethod.UseCurrency(GameRunningData.m_pIns.CurrencyInfoMap, pairArray);
 		SoundController.m_pIns.PlaySoundByName("GetProp");
 		return true;
