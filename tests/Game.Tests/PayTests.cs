@@ -246,12 +246,23 @@ namespace Game.Tests
         [Fact]
         public void WithoutTheServerTheGameKeepsItsOwnSwitches()
         {
+            string served = Scenes.ServerAddress;
             Scenes.ServerAddress = "http://127.0.0.1:1";
             StartGame();
             Assert.True(GameUIController.m_pIns.enableShare);
             Assert.False(GameUIController.m_pIns.enableVideo);
             Assert.False(GameUIController.m_pIns.enable_IAP_tip);
             Assert.False(DailyLogPanel.m_pIns.m_bSuccessGetDate);
+
+            // An answer that lacks a switch is asked for again until the tries run out; one more ask is then
+            // reported as failed.
+            Scenes.ServerAddress = served;
+            Server.Switches.Remove("ENABLE_SHARE");
+            StartGame();
+            bool failed = false;
+            ServerControl.OnGetServerControlInfoFailed += () => failed = true;
+            ServerControl.m_pIns.StartCoroutine(ServerControl.m_pIns.RequestServer());
+            Assert.True(failed);
         }
     }
 }

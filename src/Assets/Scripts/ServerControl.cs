@@ -99,9 +99,17 @@ public class ServerControl : MonoBehaviour
             if (_strs.Length >= 3 && _strs[2].Length >3)
             {
                 dataString = _strs[2];
-                ServerInfo _sInfo = new ServerInfo(dataString);
+                ServerInfo _sInfo = null;
+                try
+                {
+                    _sInfo = new ServerInfo(dataString);
+                }
+                catch (System.Exception)
+                {
+                    dataString = string.Empty;
+                }
                 m_ServerInfo = _sInfo;
-                if (OnGetServerControlInfoSuccess != null)
+                if (_sInfo != null && OnGetServerControlInfoSuccess != null)
                 {
                     OnGetServerControlInfoSuccess(_sInfo);
                 }
